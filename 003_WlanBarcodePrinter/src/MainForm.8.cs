@@ -554,7 +554,7 @@ namespace WlanBarcodePrinter
                 nBarcodeInfoCount = 1;
                 if (bInfoAreaPrint)
                 {
-                    nInfoPerPages = this.nInfoAreaCountPerPage1;
+                    nInfoPerPages = nInfoAreaCountPerPage1;
                     return;
                 }
                 nInfoPerPages = 0;
@@ -576,7 +576,7 @@ namespace WlanBarcodePrinter
                     {
                         nPages++;
                     }
-                    nInfoPerPages = this.nInfoAreaCountPerPage2;
+                    nInfoPerPages = nInfoAreaCountPerPage2;
                     return;
                 }
                 else if (nBarCodeCount <= this.m_nBarcodesPerPage3_1)
@@ -586,10 +586,10 @@ namespace WlanBarcodePrinter
                     {
                         // When the summary has too many lines for the first layout, it moves to a
                         // second page.
-                        if (nBarcodeInfoCount < this.nInfoAreaCountPerPage1)
+                        if (nBarcodeInfoCount < nInfoAreaCountPerPage1)
                         {
                             nBarcodePerPages = this.m_nBarcodesPerPage3_1;
-                            nInfoPerPages = this.nInfoAreaCountPerPage1;
+                            nInfoPerPages = nInfoAreaCountPerPage1;
                             return;
                         }
                         else
@@ -606,7 +606,7 @@ namespace WlanBarcodePrinter
                             else
                             {
                                 nBarcodePerPages = this.m_nBarcodesPerPage3_1 - 4;
-                                nInfoPerPages = this.nInfoAreaCountPerPage2;
+                                nInfoPerPages = nInfoAreaCountPerPage2;
                                 return;
                             }
                         }
@@ -635,7 +635,7 @@ namespace WlanBarcodePrinter
                         return;
                     }
                     nBarcodePerPages = this.m_nBarcodesPerPage3_1 - 4;
-                    nInfoPerPages = this.nInfoAreaCountPerPage2;
+                    nInfoPerPages = nInfoAreaCountPerPage2;
                     return;
                 }
                 else

@@ -61,7 +61,6 @@ namespace WlanBarcodePrinter
 
         #region 情報印刷領域設定
         private const int InfoMAX_V3 = 112;
-        private const int nInfoAreaColmunCnt = 28;
         private const int nInfoAreaCountPerPage1 = 51;
         private const int nInfoAreaCountPerPage2 = 85;
         private const int InfoMAX_V4 = 115;
@@ -93,7 +92,6 @@ namespace WlanBarcodePrinter
 
         private DataTable dataTable1;
 
-        private DataSet dataOptionSet;
 
         private DataTable dataTableSequrity;
         private DataColumn dataSequrityName;
@@ -262,7 +260,6 @@ namespace WlanBarcodePrinter
         private ToolStripMenuItem appendEditToolStripMenuItem;
         private DataGridView dataGridView;
         private Panel panel1;
-        private TextBox tbCommonTitle;
         private Label label1;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel2;
@@ -284,8 +281,6 @@ namespace WlanBarcodePrinter
         private ToolStripMenuItem selectAllToolStripMenuItem;
         private ToolStripMenuItem deselectAllToolStripMenuItem;
         private DataGridViewCheckBoxColumn Print;
-        private DataGridViewComboBoxColumn Format;
-        private DataGridViewTextBoxColumn Number;
         private DataGridViewTextBoxColumn UserName;
         private DataGridViewTextBoxColumn IP;
         private DataGridViewTextBoxColumn Mask;
@@ -305,28 +300,13 @@ namespace WlanBarcodePrinter
         private DataGridViewTextBoxColumn RssiSpan;
         private DataGridViewComboBoxColumn PreferredFreqBand;
         private DataGridViewTextBoxColumn PreferredFreqBandLevel;
-        private DataGridViewTextBoxColumn SSID;
-        private DataGridViewCheckBoxColumn EnableAddhock;
-        private DataGridViewComboBoxColumn Sequrity;
-        private DataGridViewTextBoxColumn KEY;
-        private DataGridViewComboBoxColumn WPAKeyIndex;
-        private DataGridViewTextBoxColumn EAPUserName;
-        private DataGridViewTextBoxColumn EAPPasswd;
-        private DataGridViewTextBoxColumn EAPCertificate;
-        private DataGridViewTextBoxColumn EAPDomain;
-        private DataGridViewCheckBoxColumn EAPDoCertify;
         private DataGridViewTextBoxColumn EAPAnonID;
         private DataGridViewTextBoxColumn EAPTunnel;
         private DataGridViewTextBoxColumn EAPMachine;
         private DataGridViewComboBoxColumn EAPProvision;
         private DataGridViewTextBoxColumn SSID2;
         private DataGridViewCheckBoxColumn EnableAddhock2;
-        private DataGridViewComboBoxColumn Sequrity2;
-        private DataGridViewTextBoxColumn KEY2;
         private DataGridViewComboBoxColumn WPAKeyIndex2;
-        private DataGridViewTextBoxColumn EAPUserName2;
-        private DataGridViewTextBoxColumn EAPPasswd2;
-        private DataGridViewTextBoxColumn EAPCertificate2;
         private DataGridViewTextBoxColumn EAPDomain2;
         private DataGridViewCheckBoxColumn EAPDoCertify2;
         private DataGridViewTextBoxColumn EAPAnonID2;
@@ -335,20 +315,13 @@ namespace WlanBarcodePrinter
         private DataGridViewComboBoxColumn EAPProvision2;
         private DataGridViewTextBoxColumn SSID3;
         private DataGridViewCheckBoxColumn EnableAddhock3;
-        private DataGridViewComboBoxColumn Sequrity3;
-        private DataGridViewTextBoxColumn KEY3;
         private DataGridViewComboBoxColumn WPAKeyIndex3;
-        private DataGridViewTextBoxColumn EAPUserName3;
-        private DataGridViewTextBoxColumn EAPPasswd3;
-        private DataGridViewTextBoxColumn EAPCertificate3;
         private DataGridViewTextBoxColumn EAPDomain3;
         private DataGridViewCheckBoxColumn EAPDoCertify3;
         private DataGridViewTextBoxColumn EAPAnonID3;
         private DataGridViewTextBoxColumn EAPTunnel3;
         private DataGridViewTextBoxColumn EAPMachine3;
         private DataGridViewComboBoxColumn EAPProvision3;
-        private DataGridViewTextBoxColumn EntryName;
-        private DataGridViewTextBoxColumn APN;
         private DataGridViewTextBoxColumn APNUserName;
         private DataGridViewTextBoxColumn APNUserPassword;
         private DataGridViewComboBoxColumn APNCertificate;
@@ -359,12 +332,8 @@ namespace WlanBarcodePrinter
         private DataGridViewTextBoxColumn LanDNS2;
         private DataGridViewTextBoxColumn LanWINS1;
         private DataGridViewTextBoxColumn LanWINS2;
-        private DataGridViewComboBoxColumn Connection;
-        private DataGridViewTextBoxColumn MMUURL;
         private DataGridViewTextBoxColumn MMUAccount;
         private DataGridViewTextBoxColumn MMUPasswd;
-        private DataGridViewTextBoxColumn MDMServerIP;
-        private DataGridViewTextBoxColumn MDMServerPort;
 
         private bool m_bDirty;                  // Dirty flag
         private bool m_bDirtyNow;               // SetDirty用
@@ -382,7 +351,6 @@ namespace WlanBarcodePrinter
 
         // 情報印刷用領域
         private bool m_bInfoPrint;              // 情報印刷時かどうか
-        private bool m_bInfo2DPrint;            // 情報2D印刷時かどうか
         private int flg;                        // 印刷時の連番control用
 
         // 連番プリント用領域

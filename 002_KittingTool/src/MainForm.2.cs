@@ -674,6 +674,8 @@ namespace KittingTool
 						m_strProjectDir = strNewProjectDir;
 						ChangeEditorTitle();
 						LogAdd(0, "", "新規プロジェクト " + strNewProjectDir + " を作成しました");
+						// 前に開いていたプロジェクトの行を持ち込まない
+						this.KittingDataSet.Clear();
 						// This saves the initial parameter, base and product files into the newly
 						// created folder. m_strProjectDir must already be set, because SaveProject
 						// writes to that path.
@@ -749,13 +751,12 @@ namespace KittingTool
 			aProjectList = KCC.GetRecentProject();
 
 			foreach (string strProject in aProjectList) {
-				// Entries are inserted at the top, so the menu lists the recent projects in
-				// reverse of the returned order.
+				// Entries are added in the returned order, newest first.
 				if (strProject != "" && strProject != null) {
 					ToolStripMenuItem TMI = new ToolStripMenuItem();
 					TMI.Text = strProject;
 					TMI.Click += new EventHandler(this.RecentMenuItem_Click);
-					RecentProjectMenuItem.DropDownItems.Insert(0, TMI);
+					RecentProjectMenuItem.DropDownItems.Add(TMI);
 				}
 			}
 		}
@@ -785,11 +786,11 @@ namespace KittingTool
 
 			OutsidewebBrowser.Dock = DockStyle.Fill;
 			OutsidewebBrowser.Navigate(
-				System.IO.Path.Combine(m_strCurrectFolder, @"HELP\kitting_title.htm"));
+				System.IO.Path.Combine(m_strCurrectFolder, "HELP", "kitting_title.htm"));
 
-			// This busy-waits with DoEvents until the start page finishes loading. If the page
-			// never completes, the form stays in this loop.
-			while(OutsidewebBrowser.ReadyState != WebBrowserReadyState.Complete) {
+			// This busy-waits with DoEvents until the start page finishes loading, or ends at once
+			// when no browser engine started loading it.
+			while(OutsidewebBrowser.ReadyState != WebBrowserReadyState.Complete && OutsidewebBrowser.ReadyState != WebBrowserReadyState.Uninitialized) {
 				Application.DoEvents();
 			}
 
@@ -964,7 +965,7 @@ namespace KittingTool
 		/// <param name="strIndex"></param>
 		private void ShowInternalBrowser(string strIndex) {
 			string strFolder = System.IO.Directory.GetCurrentDirectory();
-			string strFilename = @"HELP\kitting_index.htm";
+			string strFilename = System.IO.Path.Combine("HELP", "kitting_index.htm");
 			string strHelpFile = System.IO.Path.Combine(strFolder, strFilename);
 			// A non-empty key is appended as an anchor so that the help page scrolls to that
 			// setting's section. An empty key shows the top of the page.
@@ -974,8 +975,8 @@ namespace KittingTool
 			InternalwebBrowser.Navigate(strHelpFile);
 
 			// This waits with DoEvents until navigation completes, so the focus handlers that call
-			// it return only after the help page has loaded.
-			while(InternalwebBrowser.ReadyState != WebBrowserReadyState.Complete) {
+			// it return only after the help page has loaded (or at once when no engine loads it).
+			while(InternalwebBrowser.ReadyState != WebBrowserReadyState.Complete && InternalwebBrowser.ReadyState != WebBrowserReadyState.Uninitialized) {
 				Application.DoEvents();
 			}
 		}

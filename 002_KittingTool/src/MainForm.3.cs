@@ -401,6 +401,7 @@ namespace KittingTool
                 
                 //キッティング環境への接続設定ファイルを削除
                 File.Delete(cls.GetKittingIniPath(m_strProjectDir, strSerial));
+                File.Delete(cls.GetConnectionIniPath(m_strProjectDir, strSerial));
                 
                 //キッティング環境へのDATファイルを削除
                 File.Delete(cls.GetKittingDatPath(m_strProjectDir, strSerial));

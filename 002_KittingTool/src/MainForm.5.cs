@@ -122,7 +122,7 @@ namespace KittingTool
 
         private void HowToWorkToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process.Start(Path.Combine(m_strCurrectFolder, @"HELP\kitting_help.htm"));
+            System.Diagnostics.Process.Start("xdg-open", "\"" + Path.Combine(m_strCurrectFolder, "HELP", "kitting_help.htm") + "\"");
         }
 
         private void KittingSetWatcher_Changed(object sender, System.IO.FileSystemEventArgs e)
@@ -510,7 +510,7 @@ namespace KittingTool
                 if (strValue != "")
                 {
                     // 引加で格納
-                    mRrecentProjectCollection.Insert(0, strValue);
+                    mRrecentProjectCollection.Add(strValue);
                 }
             }
             RecentProject.Close();
@@ -582,56 +582,56 @@ namespace KittingTool
         // 端末構築フォルダを開く
         public void OpenKittingRootFolder(string strDir)
         {
-            System.Diagnostics.Process.Start(strDir);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strDir + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenKittingConnectionFolder(string strDir)
         {
             string strKittingPath = GetKittingConnectionPath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenKittingSetFolder(string strDir)
         {
             string strKittingPath = GetKittingSetPath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenConnectionFolder(string strDir)
         {
             string strKittingPath = GetConnectionPath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenDownloadFolder(string strDir)
         {
             string strKittingPath = GetDownloadPath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenKittingMoUpdateFolder(string strDir)
         {
             string strKittingPath = GetKittingMoUpdatePath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenMoUpdateFolder(string strDir)
         {
             string strKittingPath = GetMoUpdatePath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 端末構築フォルダを開く
         public void OpenLogFolder(string strDir)
         {
             string strKittingPath = GetLoggingPath(strDir);
-            System.Diagnostics.Process.Start(strKittingPath);
+            System.Diagnostics.Process.Start("xdg-open", "\"" + strKittingPath + "\"");
         }
 
         // 拡嚢子を持ったファイルの数を得る

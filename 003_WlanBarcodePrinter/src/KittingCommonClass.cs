@@ -52,12 +52,15 @@ namespace WlanBarcodePrinter
                 return null;
             }
 
+            // Each module is ix pixels wide, so the bars fill nWidth; a code wider than nWidth
+            // keeps one pixel per module.
             int ix = (int)(nWidth / (iRet * 8));
+            if (ix < 1) ix = 1;
 
-            Bitmap b = new Bitmap((int)iRet * 8, nHeight);
+            Bitmap b = new Bitmap((int)iRet * 8 * ix, nHeight);
             for (int i = 0; i < (int)iRet; i++)
             {
-                int x = i * 8;
+                int x = i * 8 * ix;
                 for (int j = 8; j > 0; j--)
                 {
                     byte d = (byte)((int)arr[i] >> (j - 1));
@@ -65,14 +68,16 @@ namespace WlanBarcodePrinter
                     {
                         for (int y = 0; y < nHeight; y++)
                         {
-                            b.SetPixel(x + (8 - j), y, Color.Black);
+                            for (int k = 0; k < ix; k++)
+                                b.SetPixel(x + (8 - j) * ix + k, y, Color.Black);
                         }
                     }
                     else
                     {
                         for (int y = 0; y < nHeight; y++)
                         {
-                            b.SetPixel(x + (8 - j), y, Color.White);
+                            for (int k = 0; k < ix; k++)
+                                b.SetPixel(x + (8 - j) * ix + k, y, Color.White);
                         }
                     }
                 }

@@ -109,8 +109,9 @@ namespace WlanBarcodePrinter
 			}
 			
 			// Must run after TotalBarcodeCount and TotalInfoCount are final, because the per-page
-			// layout depends on both.
-			countBarcodesPerPage(TotalBarcodeCount, bInfoPrint, curPageNumber, TotalInfoCount);
+			// layout depends on both. Every page before the last holds as many as the first, so the
+			// first page's count gives the print start position.
+			m_nBarcodesPerPageStart = countBarcodesPerPage(TotalBarcodeCount, bInfoPrint, 1, TotalInfoCount);
 
 
 			// Every slot gets a builder, even unused ones, so the printing step can read any index

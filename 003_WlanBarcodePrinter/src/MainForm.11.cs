@@ -181,7 +181,7 @@ namespace WlanBarcodePrinter
         /// <summary>
         /// 1ページあたりのバーコード数（印刷開始位置の計算に使用）
         /// </summary>
-        int m_nBarcodesPerPage3_2 = 0;
+        int m_nBarcodesPerPageStart = 0;
 
         void printDocument_PrintPageV3_Print(KittingCommonClass kcc, System.Text.StringBuilder[] strInfoPrint, System.Text.StringBuilder[] strBarcode, DataRow dr, PrintPageEventArgs e, int nBarCodeCount, int curPageNumber, int maxPageNumber, bool bInfoAreaPrint, ref bool bLastPage, int nBarCodeInfoCount)
         {
@@ -359,7 +359,7 @@ namespace WlanBarcodePrinter
                 nBarcodeHoriArea = (marginWidth - (space * 4)) / 2;
                 // The start index uses the per-page count stored in the field, not this page's
                 // local count. Pages are assumed to hold equal numbers before this one.
-                nprintnum = (curPageNumber - 1) * m_nBarcodesPerPage3_2;
+                nprintnum = (curPageNumber - 1) * m_nBarcodesPerPageStart;
                 for (j = 0; j < nBarcodesPerPage3_2; j++)
                 {
                     // A null slot ends the page. An empty one ends the whole drawing call.

@@ -425,7 +425,9 @@ namespace WlanBarcodePrinter
                     // Ceiling division, for example 40 characters at 16 per code gives 3 barcodes.
                     int nBarCodeCount = strData.Length / nBarCodeVersion + (strData.Length % nBarCodeVersion == 0 ? 0 : 1);
                     List<StringBuilder> str = new List<StringBuilder>();
-                    int nBarCodeInfoCount = 1;
+                    // The information lines are counted as for V3.
+                    int nBarCodeInfoCount = getBarcodeInfoPartCount(0) + getBarcodeInfoPartCount(1) + getBarcodeInfoPartCount(2)
+                        + getBarcodeInfoPartCount(3) + getBarcodeInfoPartCount(4) + getBarcodeInfoPartCount(5);
                     for (int i = 0; i < nBarCodeCount; i++)
                     {
                         // Each piece carries "W4", the total count and its 1-based index, so a
@@ -519,9 +521,10 @@ namespace WlanBarcodePrinter
             }
             if (curPageNumber > 1)  //裏ページ
             {
-                // Later pages may fill almost the whole page with information rows.
+                // Later pages may fill almost the whole page with information rows, nInfoRow / 3
+                // to a column.
                 nInfoRow = (b - 50) / y * 3;
-                nMaxLimit = b - (nInfoRow * y);
+                nMaxLimit = b - (nInfoRow / 3 * y);
             }
             int nBeziWidth = (pw - smargin * 4) / 3;
 

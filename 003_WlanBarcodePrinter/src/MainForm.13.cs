@@ -17,7 +17,7 @@ namespace WlanBarcodePrinter
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Fills fixed slots of strInfoPrint by index, up to 76 and nInfoAreaCountPerPage1, so the
+        /// Fills fixed slots of strInfoPrint by index, up to 77 and nInfoAreaCountPerPage1, so the
         /// caller must pass an array at least that long with every element already created. Text is
         /// only appended, so a slot used twice on one array holds both texts run together.
         /// </summary>
@@ -495,6 +495,7 @@ namespace WlanBarcodePrinter
 #endregion
             // 以下製造番号
             string sNumber = dr["Number"].ToString();
+            strInfoPrint[77].AppendFormat("{0}{1}", Resources.TerminalID, sNumber);
 
         }
 
@@ -869,7 +870,30 @@ namespace WlanBarcodePrinter
 
         private void replaceFormat()
         {
+            // 設定される　DateSource
+            DataGridViewComboBoxColumn formatColumn = (DataGridViewComboBoxColumn)dataGridView.Columns["Format"];
 
+            // 呼び出し元のコンソールを推測
+            if ("ctmserverconsole" == getParentProcessName().ToLower())
+            {
+                formatColumn.DisplayMember = "CTMFormat.Status";
+                formatColumn.ValueMember = "CTMFormat.Value";
+                return;
+            }
+
+            // replaceFormat2 と同じ判定を読み込んだ表で行う: 旧フォーマット(4未満, 21)が一つでもあれば旧リスト
+            bool useFormat = false;
+            foreach (DataRow row in dataWLANSet.Tables["Data"].Rows)
+            {
+                int iFormatVal;
+                if (int.TryParse(row["Format"].ToString(), out iFormatVal) && ((iFormatVal < 4) || (iFormatVal == 21)))
+                {
+                    useFormat = true;
+                    break;
+                }
+            }
+            formatColumn.DisplayMember = useFormat ? "Format.Status" : "NewFormat.Status";
+            formatColumn.ValueMember = useFormat ? "Format.Value" : "NewFormat.Value";
         }
 
         // wlanconsole

@@ -51,12 +51,16 @@ namespace WlanBarcodePrinter
         }
 
 
+        /// <summary>
+        /// Describes one field of the printed barcode data: the section it belongs to, whether it
+        /// is a section header or a data item, its maximum length and its item name.
+        /// </summary>
         private class Printv4_data_set
         {
-            public int    id;
-            public int    type;
-            public int    field_len;
-            public string name;
+            public int    id;           // 1: user, 2: physical, 3: lan, 4: wap 1, 5: eap 1, 6: wap2, 7: eap2, 8: wap3, 9: eap3,10: lan, 11: wan
+            public int    type;         // 0: header, 1: data
+            public int    field_len;    // max length
+            public string name;         // name
 
             public Printv4_data_set(int id_, int type_, int field_len_, string name_)
             {
@@ -73,17 +77,17 @@ namespace WlanBarcodePrinter
         /// </summary>
         public class COLUMNHEADER_ITEM
         {
-            public string name;
+            public string name;                    // 表示するアイテムの種別を示す名前
             public string internal_name;
-            public string begin_column_name;
-            public string end_column_name;
+            public string begin_column_name;       // 表示するアイテムの開始アイテム
+            public string end_column_name;         // 表示するアイテムの終了アイテム
             public int    left_pos;
             public int    right_pos;
             public int    width;
             public int    displayString_offset_x;
             public int    displayString_offset_y;
-            public Brush  brush;
-            public bool   disp;
+            public Brush  brush;                   // ヘッダを描くときにつかうブラシ
+            public bool   disp;                    // 表示・非表示化の状態を格納する
             public int    linenum;
 
             /// <summary>

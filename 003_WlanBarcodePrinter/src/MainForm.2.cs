@@ -68,23 +68,6 @@ namespace WlanBarcodePrinter {
 		private Hashtable m_hDataLength = new Hashtable();
 
 		/// <summary>
-		/// Describes one field of the printed barcode data: the section it belongs to, whether it
-		/// is a section header or a data item, its maximum length and its item name.
-		/// </summary>
-		private struct Printv4_data_set {
-			public Printv4_data_set(int p1, int p2, int p3, string p4) {
-				n_section = p1;
-				n_type = p2;
-				n_length = p3;
-				str_nm = p4;
-			}
-			public int n_section;	// 1: user, 2: physical, 3: lan, 4: wap 1, 5: eap 1, 6: wap2, 7: eap2, 8: wap3, 9: eap3,10: lan, 11: wan
-			public int n_type;		// 0: header, 1: data
-			public int n_length;	// max length
-			public string  str_nm;	// name
-		}
-
-		/// <summary>
 		/// Print layout table, read in order. Each section starts with a header entry (n_type 0,
 		/// length 0), followed by its data items. Section 14 "OWARI" is the last entry and is the
 		/// only header with a non-zero length (4). The lengths here are print-side maxima and need
@@ -200,28 +183,6 @@ namespace WlanBarcodePrinter {
 
 			new Printv4_data_set(14, 0, 4, "OWARI"),
 		};
-
-		/// <summary>
-		/// One coloured header band drawn over a run of grid columns. The run starts at the column
-		/// named fm_item_name and ends at the column named to_item_name.
-		/// </summary>
-		private struct COLUMNHEADER_ITEM {
-			public COLUMNHEADER_ITEM(string p1, string p2, string p3, string p4, Brush p5) {
-				category_name = p1;
-				fm_item_name = p2;
-				to_item_name = p3;
-				config_data_send_name = p4;
-				category_color = p5;
-				hide = false;
-			}
-
-			public string category_name;					// 表示するアイテムの種別を示す名前
-			public string fm_item_name;						// 表示するアイテムの開始アイテム
-			public string to_item_name;						// 表示するアイテムの終了アイテム
-			public string config_data_send_name;			// LaZzyキッティングの送信コマンドでつかわれるアイテム名
-			public Brush category_color;					// ヘッダを描くときにつかうブラシ
-			public bool hide;								// 表示・非表示化の状態を格納する
-		}
 
 		/// <summary>
 		/// Header bands in display order. The from/to names must be grid column names, and the
@@ -475,6 +436,21 @@ namespace WlanBarcodePrinter {
 
 			// column view style menu sync to menu and ToolStrip
 			MainMenuStatusSyncronize();
+		}
+
+		/// <summary>
+		/// Enables the menu items that need rows, and Save once there is something to save.
+		/// </summary>
+		private void MainMenuStatusSyncronize() {
+			bool bRows = dataWLANSet.Tables["Data"].Rows.Count > 0;
+			SaveStripMenuItem.Enabled = m_bDirty || m_strEditingFileName != "";
+			CSVExportStripMenuItem.Enabled = bRows;
+			PrintStripMenuItem.Enabled = bRows;
+			PrintPreviewStripMenuItem.Enabled = bRows;
+			selectAllToolStripMenuItem.Enabled = bRows;
+			deselectAllToolStripMenuItem.Enabled = bRows;
+			editSettingsToolStripMenuItem.Enabled = bRows;
+			editRowToolStripMenuItem.Enabled = bRows;
 		}
 
 		private void ColumnViewStyleChange() {

@@ -228,6 +228,25 @@ namespace WlanBarcodePrinter
             // Repaints the row so the new read-only states show.
             dataGridView.InvalidateRow(nRowIndex);
         }
+
+        /// <summary>
+        /// Applies the enable/disable rules to every row again, because binding the grid anew
+        /// resets the per-cell ReadOnly flags.
+        /// </summary>
+        private void validate_allRows()
+        {
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                // As in RowsAdded, a row that cannot be checked yet does not stop the others.
+                try
+                {
+                    this.ValidateV3Items(row.Index);
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
         #endregion
         #endregion
 
@@ -435,6 +454,18 @@ namespace WlanBarcodePrinter
                         toolstrip.Items.Insert(0, newPrintButton);
 
                         newPrintButton.Click += this.previewPrintButton_Click;
+                    }
+                    // On Mono the preview has an unnamed ToolBar whose print button (Tag "print")
+                    // only writes "do print here" to the console.
+                    else if (ctl is ToolBar)
+                    {
+                        ((ToolBar)ctl).ButtonClick += delegate (object s, ToolBarButtonClickEventArgs be)
+                        {
+                            if ("print".Equals(be.Button.Tag))
+                            {
+                                this.previewPrintButton_Click(s, be);
+                            }
+                        };
                     }
                 }
 

@@ -140,6 +140,7 @@ namespace WlanBarcodePrinter
 			{
 				if (thisGrid.SelectedRows.Count > 0)
 				{
+					int nInsertRow = thisGrid.SelectedRows[0].Index;
 					foreach (string line in lines)
 					{
 
@@ -153,7 +154,7 @@ namespace WlanBarcodePrinter
 						{
 							DataGridViewColumn CellColumn = dataGridView.Columns[i];
 
-							int no = dataGridView.Columns[CellColumn.Name].Index + 1;
+							int no = oldColumns.IndexOf(i) + 1;
 							if (CellColumn.ValueType ==typeof(string))
 							{
 								dRow[CellColumn.Name] = fields2[no];
@@ -192,6 +193,7 @@ namespace WlanBarcodePrinter
 										if (dControllBoxRow["Status"].ToString() == fields2[no].ToString())
 										{
 											dRow[CellColumn.Name] = dControllBoxRow["Value"].ToString();
+											break;
 										}
 
                                         else if(CellColumn.Name == "PreferredFreqBand")
@@ -206,7 +208,7 @@ namespace WlanBarcodePrinter
 							}
 						}
 						
-						dataWLANSet.Tables["Data"].Rows.InsertAt(dRow, thisGrid.SelectedRows[0].Index);
+						dataWLANSet.Tables["Data"].Rows.InsertAt(dRow, nInsertRow++);
 
 
 					}
@@ -215,6 +217,50 @@ namespace WlanBarcodePrinter
 			}
 		}
 
+
+		private void CopyStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			// Tab/newline text of the selection; whole rows carry the row header cell first, which
+			// is the form PasteStripMenuItem_Click takes as a row.
+			DataObject dataObject = dataGridView.GetClipboardContent();
+			if (dataObject != null)
+			{
+				Clipboard.SetDataObject(dataObject, true);
+			}
+		}
+
+		private void CutStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			CopyStripMenuItem_Click(sender, e);
+			// Selected rows are removed; otherwise the editable text and check box cells are cleared.
+			if (dataGridView.SelectedRows.Count > 0)
+			{
+				foreach (DataGridViewRow row in dataGridView.SelectedRows)
+				{
+					if (!row.IsNewRow)
+					{
+						dataGridView.Rows.Remove(row);
+					}
+				}
+			}
+			else
+			{
+				foreach (DataGridViewCell cell in dataGridView.SelectedCells)
+				{
+					if (!cell.ReadOnly && cell.ValueType == typeof(string))
+					{
+						cell.Value = "";
+					}
+					else if (!cell.ReadOnly && cell.ValueType == typeof(bool))
+					{
+						cell.Value = false;
+					}
+				}
+			}
+			m_bDirty = true;
+			SetTitleString();
+			validate_allRows();
+		}
 
 		private void MainDeleteStripMenuItem_Click(object sender, System.EventArgs e)
 		{

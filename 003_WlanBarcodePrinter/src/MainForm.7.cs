@@ -566,6 +566,8 @@ namespace WlanBarcodePrinter
 
 		private void dataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
+			// Sets the input limit of the entered cell before the first key reaches a filter.
+			this.toolInfoLabelSyncronized(null);
 		}
 
 		private void dataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -797,7 +799,7 @@ namespace WlanBarcodePrinter
 			{
 				// The help file is resolved against m_strCurrectFolder. If it cannot be started,
 				// the error is silently ignored.
-				Process.Start(Path.Combine(this.m_strCurrectFolder, Resources.HELPPATH));
+				Process.Start("xdg-open", "\"" + Path.Combine(this.m_strCurrectFolder, Resources.HELPPATH) + "\"");
 			}
 			catch
 			{

@@ -17,6 +17,77 @@ namespace WlanBarcodePrinter
 {
 	public partial class MainForm : Form
 	{
+		/// <summary>
+		/// 印刷ページ処理。Lays out one page of m_drPrintArray[m_nPrintingRow] per call. Pages
+		/// before m_FromPage are laid out on a scratch bitmap only, so the positions move on
+		/// without output; printing stops after m_ToPage. The positions are back at their start
+		/// values when the last page is done.
+		/// </summary>
+		private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+		{
+            while (m_CurrentPage < m_FromPage && m_nPrintingRow < m_drPrintArray.Length)
+            {
+                using (Bitmap scratch = new Bitmap(1, 1))
+                using (Graphics g = Graphics.FromImage(scratch))
+                {
+                    printDocument_PrintPageRow(sender, new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings));
+                }
+            }
+            if (m_nPrintingRow < m_drPrintArray.Length)
+            {
+                printDocument_PrintPageRow(sender, e);
+            }
+            // 総ページ数計算のときはページ数を数える
+            if (printDocument.PrintController is PreviewPrintController)
+            {
+                m_nTotalPageNumber = m_CurrentPage - 1;
+            }
+            if (ppd != null)
+            {
+                ppd.Refresh();
+            }
+            e.HasMorePages = (m_nPrintingRow < m_drPrintArray.Length && m_CurrentPage <= m_ToPage);
+            if (!e.HasMorePages)
+            {
+                m_nPrintingRow = 0;
+                m_nCurPageNumber = 1;
+                m_bLastPage = true;
+                m_CurrentPage = 1;
+            }
+		}
+
+		/// <summary>
+		/// The layout follows the row's format version: 3 is V3, 4 is V4 and the rest V2. V2 is
+		/// always one page and never sets bLastPage, so it is preset to true.
+		/// </summary>
+		private void printDocument_PrintPageRow(object sender, PrintPageEventArgs e)
+		{
+            DataRow row = m_drPrintArray[m_nPrintingRow];
+            m_bLastPage = true;
+            switch (convertFormat(row["Format"].ToString()))
+            {
+                case "3":
+                    printDocument_PrintPageV3(sender, e, m_nCurPageNumber, ref m_bLastPage, m_bInfoPrint, m_nPrintingRow + 1);
+                    break;
+                case "4":
+                    printDocument_PrintPageV4(sender, e, m_nCurPageNumber, ref m_bLastPage, m_bInfoPrint, m_nPrintingRow + 1);
+                    break;
+                default:
+                    printDocument_PrintPageV2(sender, e, m_nCurPageNumber, ref m_bLastPage, m_bInfoPrint, m_nPrintingRow + 1);
+                    break;
+            }
+            if (m_bLastPage)
+            {
+                m_nPrintingRow++;
+                m_nCurPageNumber = 1;
+            }
+            else
+            {
+                m_nCurPageNumber++;
+            }
+            m_CurrentPage++;
+		}
+
 		private void printDocument_PrintPageV2(object sender, PrintPageEventArgs e, int curPageNumber, ref bool bLastPage, bool bInfoPrint, int nRow)
 		{
             // Settings come from the row currently being printed, so m_nPrintingRow must be set

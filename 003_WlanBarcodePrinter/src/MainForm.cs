@@ -351,6 +351,7 @@ namespace WlanBarcodePrinter
 
         // 情報印刷用領域
         private bool m_bInfoPrint;              // 情報印刷時かどうか
+        private bool nw_printinfo { get { return m_bInfoPrint; } }  // 情報印刷の選択（m_bInfoPrint）
         private int flg;                        // 印刷時の連番control用
 
         // 連番プリント用領域

@@ -93,6 +93,15 @@ namespace WlanBarcodePrinter.Properties {
         }
         
         /// <summary>
+        ///   (裏) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string BackSide {
+            get {
+                return ResourceManager.GetString("BackSide", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   シリアルNumber に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string BarcodeNum {
@@ -247,7 +256,7 @@ namespace WlanBarcodePrinter.Properties {
         }
         
         /// <summary>
-        ///   CSVファイル (*.csv)|*.csv に類似しているローカライズされた文字列を検索します。
+        ///   CSVファイル に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string CSVFile {
             get {
@@ -416,6 +425,15 @@ namespace WlanBarcodePrinter.Properties {
         internal static string FormatVersion {
             get {
                 return ResourceManager.GetString("FormatVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   (表) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string FrontSide {
+            get {
+                return ResourceManager.GetString("FrontSide", resourceCulture);
             }
         }
         
@@ -751,7 +769,7 @@ namespace WlanBarcodePrinter.Properties {
         }
         
         /// <summary>
-        ///   情報Files (*.csv)|*.csv に類似しているローカライズされた文字列を検索します。
+        ///   情報Files に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string WLANBarcodeConfigFile {
             get {

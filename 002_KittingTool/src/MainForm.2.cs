@@ -124,6 +124,8 @@ namespace KittingTool
 			try {
 				this.KittingDataSet.Tables["BaseInfoTable"].Rows.Clear();
 				this.KittingDataSet.Tables["BaseInfoTable"].ReadXml(KCC.GetBaseCodeFilePath(strProjectDir));
+				// 読み込んだ状態を「元に戻す」の戻り先にする
+				this.KittingDataSet.Tables["BaseInfoTable"].AcceptChanges();
 			}
 			catch {
 				LogAdd(1, "", KCC.GetBaseCodeFilePath(strProjectDir) + " を正常に読み込むことが出来ませんでした");
@@ -133,6 +135,8 @@ namespace KittingTool
 			try {
 				this.KittingDataSet.Tables["MachineDataTable"].Rows.Clear();
 				this.KittingDataSet.Tables["MachineDataTable"].ReadXml(KCC.GetMachineCodeFilePath(strProjectDir));
+				// 読み込んだ状態を「元に戻す」の戻り先にする
+				this.KittingDataSet.Tables["MachineDataTable"].AcceptChanges();
 			}
 			catch {
 				LogAdd(1, "", KCC.GetMachineCodeFilePath(strProjectDir) + " を正常に読み込むことが出来ませんでした");
@@ -460,12 +464,19 @@ namespace KittingTool
 				KittingConnectionWatcher.Filter = "*.dat";
 				KittingConnectionWatcher.NotifyFilter = (NotifyFilters.FileName | NotifyFilters.CreationTime);
 				KittingConnectionWatcher.EnableRaisingEvents = true;
+				// Connectionウォッチャーの開始
+				ConnectionWatcher.Path = objConnect.GetConnectionPath(m_strProjectDir);
+				ConnectionWatcher.Filter = "*.ini";
+				ConnectionWatcher.NotifyFilter = (NotifyFilters.FileName | NotifyFilters.CreationTime);
+				ConnectionWatcher.EnableRaisingEvents = true;
 			}
 			else {
 				// KittingSetウォッチャーの停止
 				KittingSetWatcher.EnableRaisingEvents = false;
 				// KittingConnectionウォッチャーの停止
 				KittingConnectionWatcher.EnableRaisingEvents = false;
+				// Connectionウォッチャーの停止
+				ConnectionWatcher.EnableRaisingEvents = false;
 			}
 		}
 
@@ -836,14 +847,21 @@ namespace KittingTool
 
 		private void ConnectionWatcher_Created(object sender, FileSystemEventArgs e)
 		{
+			RenewStatusCell(Path.GetFileNameWithoutExtension(e.Name));
+			RedrawStatus();
 		}
 
 		private void ConnectionWatcher_Deleted(object sender, FileSystemEventArgs e)
 		{
+			RenewStatusCell(Path.GetFileNameWithoutExtension(e.Name));
+			RedrawStatus();
 		}
 
 		private void ConnectionWatcher_Renamed(object sender, RenamedEventArgs e)
 		{
+			RenewStatusCell(Path.GetFileNameWithoutExtension(e.OldName));
+			RenewStatusCell(Path.GetFileNameWithoutExtension(e.Name));
+			RedrawStatus();
 		}
 
 		private void KittingDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -1027,9 +1045,16 @@ namespace KittingTool
 			StoreDataGridView.SelectAll();
 		}
 
+		private void BaseReverseSelectMenuItem_Click(object sender, System.EventArgs e)
+		{
+			CommonReverseSelect(StoreDataGridView);
+		}
+
 		private void BaseUndoMenuItem_Click(object sender, System.EventArgs e)
 		{
-
+			// 編集を取り消し、テーブルを最後に確定した状態に戻す
+			StoreDataGridView.CancelEdit();
+			this.KittingDataSet.Tables["BaseInfoTable"].RejectChanges();
 		}
 
 		private void BaseCutMenuItem_Click(object sender, System.EventArgs e)

@@ -226,6 +226,37 @@ namespace KittingTool
         }
 
         /// <summary>
+        /// KittingDataGridView ポップアップメニュー 選択の反転をクリック
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void KittingReverseSelectMenuItem_Click(object sender, EventArgs e)
+        {
+            CommonReverseSelect(KittingDataGridView);
+        }
+
+        /// <summary>
+        /// グリッドのセルの選択状態を反転する
+        /// </summary>
+        /// <param name="dgv">対象のグリッド</param>
+        private void CommonReverseSelect(DataGridView dgv)
+        {
+            bool[,] selected = new bool[dgv.RowCount, dgv.ColumnCount];
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
+            {
+                selected[cell.RowIndex, cell.ColumnIndex] = true;
+            }
+            dgv.ClearSelection();
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    cell.Selected = !selected[cell.RowIndex, cell.ColumnIndex];
+                }
+            }
+        }
+
+        /// <summary>
         /// KittingDataGridView ポップアップメニュー IPアシストをクリック
         /// </summary>
         /// <param name="sender"></param>
@@ -241,6 +272,9 @@ namespace KittingTool
         /// <param name="e"></param>
         private void KittingUndoMenuItem_Click(object sender, EventArgs e)
         {
+            // 編集を取り消し、テーブルを最後に確定した状態に戻す
+            KittingDataGridView.CancelEdit();
+            KittingDataSet.Tables["KittingDataTable"].RejectChanges();
         }
 
         /// <summary>
@@ -478,12 +512,25 @@ namespace KittingTool
         }
 
         /// <summary>
+        /// MachineDataGridView ポップアップメニュー 選択の反転をクリック
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MachineReverseSelectMenuItem_Click(object sender, EventArgs e)
+        {
+            CommonReverseSelect(MachineDataGridView);
+        }
+
+        /// <summary>
         /// MachineDataGridView ポップアップメニュー 元に戻すをクリック
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void MachineUndoMenuItem_Click(object sender, EventArgs e)
         {
+            // 編集を取り消し、テーブルを最後に確定した状態に戻す
+            MachineDataGridView.CancelEdit();
+            KittingDataSet.Tables["MachineDataTable"].RejectChanges();
         }
 
         /// <summary>

@@ -405,7 +405,7 @@ namespace KittingTool
 			{
 				try 
 				{
-					MachineDataGridView.Rows.Remove(row);
+					((DataRowView)row.DataBoundItem).Row.Delete();
 					
 				}
 				catch{}
@@ -429,7 +429,7 @@ namespace KittingTool
 			{
 				try 
 				{
-					StoreDataGridView.Rows.Remove(row);
+					((DataRowView)row.DataBoundItem).Row.Delete();
 					
 				}
 				catch{}
@@ -1391,6 +1391,35 @@ namespace KittingTool
 			printedit.Document = printDocument; 
 	        printedit.ShowIcon = false;
 	        printedit.TopLevel = true;
+			// Monoのプレビュー画面の印刷ボタン（ツールバーの先頭）は印刷しないため、ここでプリンタへ印刷する
+			foreach (Control ctrl in printedit.Controls)
+			{
+				ToolBar toolBar = ctrl as ToolBar;
+				if (toolBar != null)
+				{
+					toolBar.ButtonClick += delegate(object s, ToolBarButtonClickEventArgs ev)
+					{
+						if (toolBar.Buttons.IndexOf(ev.Button) == 0)
+						{
+							// Monoのプリンタ出力では文字の位置と大きさがずれるため、プレビューと同じページ画像を印刷する
+							PreviewPrintController previewController = new PreviewPrintController();
+							printDocument.PrintController = previewController;
+							printDocument.Print();
+							PreviewPageInfo[] pages = previewController.GetPreviewPageInfo();
+							int nPage = 0;
+							PrintDocument printPages = new PrintDocument();
+							printPages.PrintController = new StandardPrintController();
+							printPages.PrintPage += delegate(object s2, PrintPageEventArgs e2)
+							{
+								e2.Graphics.DrawImage(pages[nPage].Image, e2.PageBounds);
+								nPage++;
+								e2.HasMorePages = nPage < pages.Length;
+							};
+							printPages.Print();
+						}
+					};
+				}
+			}
 			printedit.ShowDialog();
 		}
 	}

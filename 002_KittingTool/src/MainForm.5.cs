@@ -838,6 +838,11 @@ namespace KittingTool
             int i = 0;
             foreach (string str in strIP)
             {
+                // 0～255の数値でなければIPアドレスではないので空文字を返す
+                if (!byte.TryParse(str, out _))
+                {
+                    return "";
+                }
                 nIP[i] = Convert.ToInt32(str);
                 i++;
             }

@@ -159,6 +159,7 @@ namespace KittingTool
 			this.BaseUndoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			this.BaseCutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.BaseCopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.BasePasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.BaseDeleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
@@ -173,6 +174,7 @@ namespace KittingTool
 			this.machineNameDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.machineInfoDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.contextMenuMachineStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.MachineUndoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.MachineCutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.MachineCopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.MachinePasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1150,6 +1152,7 @@ namespace KittingTool
 			this.KittingReverseSelectMenuItem.Name = "KittingReverseSelectMenuItem";
 			this.KittingReverseSelectMenuItem.Size = new System.Drawing.Size(199, 22);
 			this.KittingReverseSelectMenuItem.Text = "選択の反転(&R)";
+			this.KittingReverseSelectMenuItem.Click += new System.EventHandler(this.KittingReverseSelectMenuItem_Click);
 			// 
 			// KittingSearchMenuItem
 			// 
@@ -1470,6 +1473,7 @@ namespace KittingTool
 			this.BaseUndoMenuItem,
 			this.toolStripSeparator4,
 			this.BaseCutMenuItem,
+			this.BaseCopyMenuItem,
 			this.BasePasteMenuItem,
 			this.BaseDeleteMenuItem,
 			this.toolStripSeparator8,
@@ -1502,6 +1506,13 @@ namespace KittingTool
 			this.BaseCutMenuItem.Text = "切り取り(&T)";
 			this.BaseCutMenuItem.Click += new System.EventHandler(this.BaseCutMenuItem_Click);
 			// 
+			// BaseCopyMenuItem
+			// 
+			this.BaseCopyMenuItem.Name = "BaseCopyMenuItem";
+			this.BaseCopyMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.BaseCopyMenuItem.Text = "コピー(&C)";
+			this.BaseCopyMenuItem.Click += new System.EventHandler(this.BaseCopyMenuItem_Click);
+			// 
 			// BasePasteMenuItem
 			// 
 			this.BasePasteMenuItem.Name = "BasePasteMenuItem";
@@ -1533,6 +1544,7 @@ namespace KittingTool
 			this.BaseReverseSelectMenuItem.Name = "BaseReverseSelectMenuItem";
 			this.BaseReverseSelectMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.BaseReverseSelectMenuItem.Text = "選択の反転(&R)";
+			this.BaseReverseSelectMenuItem.Click += new System.EventHandler(this.BaseReverseSelectMenuItem_Click);
 			// 
 			// toolStripSeparator9
 			// 
@@ -1608,6 +1620,7 @@ namespace KittingTool
 			// contextMenuMachineStrip
 			// 
 			this.contextMenuMachineStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.MachineUndoMenuItem,
 			this.MachineCutMenuItem,
 			this.MachineCopyMenuItem,
 			this.MachinePasteMenuItem,
@@ -1622,6 +1635,13 @@ namespace KittingTool
 			this.contextMenuMachineStrip.Name = "contextMenuMachineStrip";
 			this.contextMenuMachineStrip.Size = new System.Drawing.Size(180, 204);
 			this.contextMenuMachineStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuMachineStrip_Opening);
+			// 
+			// MachineUndoMenuItem
+			// 
+			this.MachineUndoMenuItem.Name = "MachineUndoMenuItem";
+			this.MachineUndoMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.MachineUndoMenuItem.Text = "元に戻す(&U)";
+			this.MachineUndoMenuItem.Click += new System.EventHandler(this.MachineUndoMenuItem_Click);
 			// 
 			// MachineCutMenuItem
 			// 
@@ -1668,6 +1688,7 @@ namespace KittingTool
 			this.MachineReverseSelectMenuItem.Name = "MachineReverseSelectMenuItem";
 			this.MachineReverseSelectMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.MachineReverseSelectMenuItem.Text = "選択の反転(&R)";
+			this.MachineReverseSelectMenuItem.Click += new System.EventHandler(this.MachineReverseSelectMenuItem_Click);
 			// 
 			// toolStripSeparator11
 			// 
@@ -1744,7 +1765,7 @@ namespace KittingTool
 			// date
 			// 
 			this.date.Text = "日時";
-			this.date.Width = 180;
+			this.date.Width = 200;
 			// 
 			// sn
 			// 
@@ -1774,7 +1795,6 @@ namespace KittingTool
 			// 
 			// KittingConnectionWatcher
 			// 
-			this.KittingConnectionWatcher.EnableRaisingEvents = false;
 			this.KittingConnectionWatcher.SynchronizingObject = this;
 			this.KittingConnectionWatcher.Changed += new System.IO.FileSystemEventHandler(this.KittingConnectionWatcher_Changed);
 			this.KittingConnectionWatcher.Created += new System.IO.FileSystemEventHandler(this.KittingConnectionWatcher_Created);
@@ -1783,7 +1803,6 @@ namespace KittingTool
 			// 
 			// ConnectionWatcher
 			// 
-			this.ConnectionWatcher.EnableRaisingEvents = false;
 			this.ConnectionWatcher.SynchronizingObject = this;
 			this.ConnectionWatcher.Changed += new System.IO.FileSystemEventHandler(this.ConnectionWatcher_Changed);
 			this.ConnectionWatcher.Created += new System.IO.FileSystemEventHandler(this.ConnectionWatcher_Created);
@@ -1792,7 +1811,6 @@ namespace KittingTool
 			// 
 			// KittingSetWatcher
 			// 
-			this.KittingSetWatcher.EnableRaisingEvents = false;
 			this.KittingSetWatcher.SynchronizingObject = this;
 			this.KittingSetWatcher.Changed += new System.IO.FileSystemEventHandler(this.KittingSetWatcher_Changed);
 			this.KittingSetWatcher.Created += new System.IO.FileSystemEventHandler(this.KittingSetWatcher_Created);
@@ -1885,5 +1903,8 @@ namespace KittingTool
 
 		}
 		#endregion
+
+		private System.Windows.Forms.ToolStripMenuItem BaseCopyMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem MachineUndoMenuItem;
 	}
 }

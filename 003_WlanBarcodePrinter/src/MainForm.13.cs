@@ -538,6 +538,7 @@ namespace WlanBarcodePrinter
 
             //追加する行を対象行へ代入
             dataWLANSet.Tables["Data"].Rows.Add(dr);
+            validate_allRows(); // no RowsAdded on Mono for bound rows
 
             //対象行を一時的に選択する
             dataGridView.Rows[dataGridView.Rows.Count - 1].Selected = true;
@@ -557,7 +558,7 @@ namespace WlanBarcodePrinter
             else
             {
                 //追加した行を削除する
-                dataGridView.Rows.RemoveAt(dataGridView.Rows.Count - 1);
+                dataWLANSet.Tables["Data"].Rows.Remove(dr);
             }
         }
 

@@ -335,7 +335,7 @@ namespace WlanBarcodePrinter {
 			// found however the program is started.
 			m_strCurrectFolder = Path.GetDirectoryName(m_strCurrectFolder);
 			// load option file
-			dataOptionSet.ReadXml(m_strCurrectFolder + @"\Option." + Resources.CultureString + ".dat");
+			dataOptionSet.ReadXml(Path.Combine(m_strCurrectFolder, "Option." + Resources.CultureString + ".dat"));
 
 			// Cleared before a project or CSV is opened.
 			m_bDirty = false;

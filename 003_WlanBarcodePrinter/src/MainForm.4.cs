@@ -418,6 +418,8 @@ namespace WlanBarcodePrinter
             this.m_strEditingFileName = fileName;
             this.SetTitleString();
 
+            // Mono raises no RowsAdded for rows added to the bound table, so the rules are applied here.
+            this.validate_allRows();
             this.replaceFormat();
             Cursor.Current = current;
             

@@ -435,6 +435,7 @@ namespace WlanBarcodePrinter
                 m_FromPage = 1;
                 // 99999999 acts as an open upper bound, so the preview covers every page.
                 m_ToPage = 99999999;
+                PrintController printControllerOld = printDocument.PrintController;
                 PrintPreviewDialog previewDlg = new PrintPreviewDialog();
                 previewDlg.Document = printDocument;
                 previewDlg.ShowIcon = false;
@@ -455,14 +456,17 @@ namespace WlanBarcodePrinter
 
                         newPrintButton.Click += this.previewPrintButton_Click;
                     }
-                    // On Mono the preview has an unnamed ToolBar whose print button (Tag "print")
-                    // only writes "do print here" to the console.
+                    // On Mono the preview has an unnamed ToolBar whose first button, Print, only
+                    // writes "do print here" to the console. Mono's preview also leaves its own
+                    // controller on the document, so the one from before is put back to print.
                     else if (ctl is ToolBar)
                     {
-                        ((ToolBar)ctl).ButtonClick += delegate (object s, ToolBarButtonClickEventArgs be)
+                        ToolBar toolbar = (ToolBar)ctl;
+                        toolbar.ButtonClick += delegate (object s, ToolBarButtonClickEventArgs be)
                         {
-                            if ("print".Equals(be.Button.Tag))
+                            if (toolbar.Buttons.IndexOf(be.Button) == 0)
                             {
+                                printDocument.PrintController = printControllerOld;
                                 this.previewPrintButton_Click(s, be);
                             }
                         };
@@ -470,6 +474,7 @@ namespace WlanBarcodePrinter
                 }
 
                 previewDlg.ShowDialog();
+                printDocument.PrintController = printControllerOld;
             }
             catch (System.Exception err)
             {

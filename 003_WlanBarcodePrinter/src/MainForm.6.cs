@@ -212,6 +212,7 @@ namespace WlanBarcodePrinter
 
 
 					}
+					validate_allRows(); // no RowsAdded on Mono for bound rows
 				}
 
 			}
@@ -239,7 +240,7 @@ namespace WlanBarcodePrinter
 				{
 					if (!row.IsNewRow)
 					{
-						dataGridView.Rows.Remove(row);
+						dataWLANSet.Tables["Data"].Rows.Remove(((DataRowView)row.DataBoundItem).Row);
 					}
 				}
 			}
@@ -247,11 +248,11 @@ namespace WlanBarcodePrinter
 			{
 				foreach (DataGridViewCell cell in dataGridView.SelectedCells)
 				{
-					if (!cell.ReadOnly && cell.ValueType == typeof(string))
+					if (!cell.ReadOnly && cell.OwningColumn.ValueType == typeof(string))
 					{
 						cell.Value = "";
 					}
-					else if (!cell.ReadOnly && cell.ValueType == typeof(bool))
+					else if (!cell.ReadOnly && cell.OwningColumn.ValueType == typeof(bool))
 					{
 						cell.Value = false;
 					}

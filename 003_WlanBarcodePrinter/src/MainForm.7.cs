@@ -818,12 +818,14 @@ namespace WlanBarcodePrinter
 			{
 				DataRow row = this.dataWLANSet.Tables["Data"].NewRow();
 				this.dataWLANSet.Tables["Data"].Rows.InsertAt(row, dataGridView.SelectedRows[0].Index);
+				this.validate_allRows(); // no RowsAdded on Mono for bound rows
 				return;
 			}
 			if (dataGridView.SelectedCells.Count > 0)
 			{
 				DataRow row2 = this.dataWLANSet.Tables["Data"].NewRow();
 				this.dataWLANSet.Tables["Data"].Rows.InsertAt(row2, dataGridView.SelectedCells[0].RowIndex);
+				this.validate_allRows();
 			}
 		}
 
@@ -834,6 +836,7 @@ namespace WlanBarcodePrinter
 			this.SortRows(null, false);
 			DataRow row = this.dataWLANSet.Tables["Data"].NewRow();
 			this.dataWLANSet.Tables["Data"].Rows.Add(row);
+			this.validate_allRows(); // no RowsAdded on Mono for bound rows
 		}
     }
 }

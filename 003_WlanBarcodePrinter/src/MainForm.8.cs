@@ -42,10 +42,6 @@ namespace WlanBarcodePrinter
             {
                 m_nTotalPageNumber = m_CurrentPage - 1;
             }
-            if (ppd != null)
-            {
-                ppd.Refresh();
-            }
             e.HasMorePages = (m_nPrintingRow < m_drPrintArray.Length && m_CurrentPage <= m_ToPage);
             if (!e.HasMorePages)
             {

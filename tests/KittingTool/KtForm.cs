@@ -24,8 +24,11 @@ namespace KittingTools.Tests.KittingTool
         static KtForm()
         {
             // The recent-project list lives in the registry, which Mono keeps under HOME.
+            // Mono's file dialogs open on the Desktop folder and stop on a message box when it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("HOME", Home);
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
         }
 
         public KtForm()

@@ -389,6 +389,8 @@ namespace WlanBarcodePrinter
             {
                 return;
             }
+            // On Mono CellEnter comes before the selection moves, so the limit is set again here.
+            this.toolInfoLabelSyncronized(null);
             switch (dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex].Name.ToString())
 			{
 				case "IP":

@@ -88,6 +88,17 @@ namespace KittingTool
 		}
 
 		/// <summary>
+		/// 拠点・機種のグリッドの新規行を出し入れする
+		/// </summary>
+		/// <param name="bAllow">新規行を出すとき true</param>
+		private void AllowInfoGridsNewRow(bool bAllow) {
+			// Mono のグリッドは、新規行があるうちに空の表へ行が足されると新規行に移って空行を AddNew し、
+			// 古い行を残したり行を欠いたりする。表を読み直す間は新規行を外しておく。
+			StoreDataGridView.AllowUserToAddRows = bAllow;
+			MachineDataGridView.AllowUserToAddRows = bAllow;
+		}
+
+		/// <summary>
 		/// プロジェクトディレクトリを指定して読み込みます
 		/// </summary>
 		/// <param name="strProjectDir"></param>
@@ -121,6 +132,7 @@ namespace KittingTool
 			}
 
 			// 基点コードファイル読み込み
+			AllowInfoGridsNewRow(false);
 			try {
 				this.KittingDataSet.Tables["BaseInfoTable"].Rows.Clear();
 				this.KittingDataSet.Tables["BaseInfoTable"].ReadXml(KCC.GetBaseCodeFilePath(strProjectDir));
@@ -142,6 +154,7 @@ namespace KittingTool
 				LogAdd(1, "", KCC.GetMachineCodeFilePath(strProjectDir) + " を正常に読み込むことが出来ませんでした");
 				LogAdd(1, "", "製品情報を入力してください");
 			}
+			AllowInfoGridsNewRow(true);
 
 			// 正常読み込み完了
 			try {
@@ -567,6 +580,8 @@ namespace KittingTool
 					this.KittingDataSet.Tables["BaseInfoTable"].Rows.Add(drBase);
 				}
 				this.KittingDataSet.Tables["BaseInfoTable"].WriteXml(KCC.GetBaseCodeFilePath(m_strProjectDir));
+				// 保存した状態を「元に戻す」の戻り先にする
+				this.KittingDataSet.Tables["BaseInfoTable"].AcceptChanges();
 				LogAdd(0, "", KCC.GetBaseCodeFilePath(m_strProjectDir) + strIns);
 			}
 			catch {
@@ -584,6 +599,7 @@ namespace KittingTool
 					this.KittingDataSet.Tables["MachineDataTable"].Rows.Add(drMachine);
 				}
 				this.KittingDataSet.Tables["MachineDataTable"].WriteXml(KCC.GetMachineCodeFilePath(m_strProjectDir));
+				this.KittingDataSet.Tables["MachineDataTable"].AcceptChanges();
 				LogAdd(0, "", KCC.GetMachineCodeFilePath(m_strProjectDir) + strIns);
 			}
 			catch {

@@ -64,6 +64,28 @@ namespace KittingTools.Tests.KittingTool
         }
 
         [Theory]
+        [InlineData(2, "StoreDataGridView", "BaseInfoTable", "BaseUndoMenuItem")]
+        [InlineData(3, "MachineDataGridView", "MachineDataTable", "MachineUndoMenuItem")]
+        public void Undo_AfterSave_GoesBackToTheSavedRows(int page, string gridName, string table, string item)
+        {
+            using (var k = new KtForm())
+            {
+                var g = Open(k, page, gridName);
+                var t = k.Table(table);
+                Edit(g, 1, 0, "saved");
+                g.CurrentCell = g[1, 1];
+                t.Rows.Add("K03", "new");
+                k.Click("SaveProjectMenuItem_Click");
+                Edit(g, 1, 0, "after save");
+                g.CurrentCell = g[1, 1];
+
+                k.Item<ToolStripMenuItem>(item).PerformClick();
+                Assert.Equal(new object[] { "saved", t.Rows[1][1], "new" }, t.Rows.Cast<System.Data.DataRow>().Select(r => r[1]));
+                Assert.Equal(t.Rows.Count + 1, g.Rows.Count);
+            }
+        }
+
+        [Theory]
         [InlineData(1, "KittingDataGridView", "KittingReverseSelectMenuItem")]
         [InlineData(2, "StoreDataGridView", "BaseReverseSelectMenuItem")]
         [InlineData(3, "MachineDataGridView", "MachineReverseSelectMenuItem")]

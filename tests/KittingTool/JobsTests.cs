@@ -120,11 +120,15 @@ namespace KittingTools.Tests.KittingTool
         {
             using (var k = new KtForm())
             {
+                // The grid is shown before the project is made and opened, so it sees its table cleared and reloaded.
+                k.Item<TabControl>("tabControl").SelectedIndex = page;
                 k.Project();
                 k.Item<TabControl>("tabControl").SelectedIndex = page;
                 var t = k.Table(table);
-                t.Rows.Add("X", "Y");
                 var g = k.Item<DataGridView>(gridName);
+                KtForm.Pump();
+                Assert.Equal(t.Rows.Count + 1, g.Rows.Count);
+                t.Rows.Add("X", "Y");
                 KtForm.Pump();
 
                 KtForm.Select(g, (g.Columns[0].Name, 0));
@@ -154,6 +158,7 @@ namespace KittingTools.Tests.KittingTool
                 k.Click(p + "InfoDeleteMenuItem_Click");
                 Assert.Equal(new[] { "支店" }, t.Select().Select(r => r[1].ToString()).Where(v => v != ""));
                 Assert.DoesNotContain(t.Select(), r => r[0].ToString() == "K01");
+                Assert.Equal(t.Select().Length + 1, g.Rows.Count);
             }
         }
 

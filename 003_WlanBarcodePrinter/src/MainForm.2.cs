@@ -218,6 +218,12 @@ namespace WlanBarcodePrinter {
 		/// </summary>
 		public MainForm() {
             InitializeComponent();
+			// 選択肢の列は Status を表示して Value を持つセルにする（DataGridViewOptionComboBoxCell）
+			foreach (DataGridViewColumn column in dataGridView.Columns)
+			{
+				if (column is DataGridViewComboBoxColumn combo)
+					combo.CellTemplate = new DataGridViewOptionComboBoxCell { DataSource = combo.DataSource, DisplayMember = combo.DisplayMember, ValueMember = combo.ValueMember };
+			}
 			// Text is read right after InitializeComponent, so this holds the designer title to
 			// which the file name can later be added.
 			m_strTitleCommonName = this.Text;

@@ -304,6 +304,52 @@ namespace KittingTools.Tests.Wlan
             }
         }
 
+        /// <summary>Chooses text in a combo cell's drop-down and leaves the cell; gives the text the drop-down opened on.</summary>
+        static string Choose(WlanForm w, int row, string column, string text)
+        {
+            w.Grid.CurrentCell = w.Grid.Rows[row].Cells[column];
+            w.Grid.BeginEdit(true);
+            var combo = (ComboBox)w.Grid.EditingControl;
+            string opened = (string)combo.SelectedItem;
+            combo.SelectedItem = text;
+            w.Grid.EndEdit();
+            return opened;
+        }
+
+        // 4. A combo cell shows its option's text; the chosen option is stored as its value and the
+        // row's locking follows (an Android format locks what Android doesn't take).
+        [Fact]
+        public void ComboCellShowsTheOptionAndStoresTheChosenOne()
+        {
+            using (var w = new WlanForm())
+            {
+                Assert.Equal("形式13", Choose(w, 0, "Format", "形式17 (Android)"));
+                Assert.Equal(17, w.Data.Rows[0]["Format"]);
+                Assert.Equal("形式17 (Android)", w.Grid.Rows[0].Cells["Format"].FormattedValue);
+                Assert.True(w.Grid.Rows[0].Cells["Power"].ReadOnly);
+            }
+        }
+
+        // 4. Options chosen in the grid are saved as their values and shown as their texts again.
+        [Fact]
+        public void ChosenOptionsAreSavedAndShownOnReopening()
+        {
+            using (var w = ThreeRows())
+            {
+                w.Grid.Rows[1].Cells["SSID"].Value = "office";
+                Choose(w, 1, "Sequrity", "31: 任意キーのみ");
+                Choose(w, 1, "Kind", "4 (2.4GHz/5GHz)");
+                string xml = Path.Combine(w.Dir, "doc.xml");
+                w.Set("m_strEditingFileName", xml);
+                w.Click("SaveStripMenuItem_Click");
+                using (var reopened = new WlanForm(xml))
+                {
+                    Assert.Equal("31: 任意キーのみ", reopened.Grid.Rows[1].Cells["Sequrity"].FormattedValue);
+                    Assert.Equal("4 (2.4GHz/5GHz)", reopened.Grid.Rows[1].Cells["Kind"].FormattedValue);
+                }
+            }
+        }
+
         static string[] Numbers(WlanForm w) => w.Data.Rows.Cast<DataRow>().Select(r => (string)r["Number"]).ToArray();
 
         static WlanForm ThreeRows()

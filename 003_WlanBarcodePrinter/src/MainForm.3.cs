@@ -213,8 +213,9 @@ namespace WlanBarcodePrinter
             KittingCommonClass cs = new KittingCommonClass();
 
             // The new-row placeholder and cells whose text was not changed are not checked, so
-            // leaving an untouched invalid value does not trap focus in the cell.
-            if ((e.RowIndex == dgv.NewRowIndex) ||!dgv.IsCurrentCellDirty)
+            // leaving an untouched invalid value does not trap focus in the cell. The text is
+            // compared with the value, as on Mono IsCurrentCellDirty is false here after an edit.
+            if ((e.RowIndex == dgv.NewRowIndex) || Convert.ToString(e.FormattedValue) == Convert.ToString(dgv[e.ColumnIndex, e.RowIndex].Value))
                 return;
 
             switch (dgv.Columns[e.ColumnIndex].Name.ToString())

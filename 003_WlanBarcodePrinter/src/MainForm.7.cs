@@ -24,8 +24,9 @@ namespace WlanBarcodePrinter
         {
             DataGridView dgv = this.dataGridView;
             // With no current cell or a multi-cell selection, nothing is measured and both
-            // counters end up showing "--".
-            if (dgv.CurrentCell == null || dgv.SelectedCells.Count != 1)
+            // counters end up showing "--". No selected cell is not such a case: Mono clears the
+            // selection when CellValidating keeps the current cell.
+            if (dgv.CurrentCell == null || dgv.SelectedCells.Count > 1)
             {
                 this.m_nMaxInputLength = 0;
                 this.toolMojisuLabel.Text = "--";

@@ -350,6 +350,34 @@ namespace KittingTools.Tests.Wlan
             }
         }
 
+        // 4. Leaving an IP cell runs the code's address check: a refused address keeps the cell in
+        // editing (where it can be corrected), an accepted one is kept.
+        [Fact]
+        public void LeavingAnIpCellChecksTheAddress()
+        {
+            using (var w = new WlanForm())
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Action tab = () => typeof(DataGridView).GetMethod("ProcessDialogKey", flags).Invoke(w.Grid, new object[] { Keys.Tab });
+                w.Grid.Rows[0].Cells["IP"].Value = "192.168.1.10";
+                w.Grid.CurrentCell = w.Grid.Rows[0].Cells["Gateway"];
+                w.Grid.BeginEdit(true);
+                var tb = (TextBox)w.Grid.EditingControl;
+                tb.Text = "999.1.1.1";
+                tab();
+                Assert.Equal("Gateway", w.Grid.CurrentCell.OwningColumn.Name);
+                Assert.Equal("", w.Data.Rows[0]["Gateway"]);
+                typeof(Control).GetMethod("OnKeyUp", flags).Invoke(tb, new object[] { new KeyEventArgs(Keys.Tab) });
+                var digit = new KeyPressEventArgs('1');
+                typeof(Control).GetMethod("OnKeyPress", flags).Invoke(tb, new object[] { digit });
+                Assert.False(digit.Handled);
+                tb.Text = "192.168.1.1";
+                tab();
+                Assert.Equal("DNS1", w.Grid.CurrentCell.OwningColumn.Name);
+                Assert.Equal("192.168.1.1", w.Data.Rows[0]["Gateway"]);
+            }
+        }
+
         static string[] Numbers(WlanForm w) => w.Data.Rows.Cast<DataRow>().Select(r => (string)r["Number"]).ToArray();
 
         static WlanForm ThreeRows()

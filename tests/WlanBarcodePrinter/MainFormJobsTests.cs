@@ -536,6 +536,46 @@ namespace KittingTools.Tests.Wlan
             }
         }
 
+        /// <summary>Starts the program itself (HOME as the tests') and leaves it through File > Exit.</summary>
+        static void StartAndExit()
+        {
+            string[] before = WindowIds();
+            var psi = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["HOME"] = WlanForm.Home;
+            psi.EnvironmentVariables["LANG"] = "C.UTF-8";
+            using (Process p = Process.Start(psi))
+            {
+                try
+                {
+                    string id = null;
+                    for (int i = 0; i < 40 && id == null; i++)
+                    {
+                        Thread.Sleep(250);
+                        id = WindowIds().Except(before).FirstOrDefault(w => Sh("xdotool getwindowname " + w).StartsWith("WlanBarcodePrinter"));
+                    }
+                    Sh("xdotool windowfocus " + id + " sleep 1 key alt+f sleep 1 key x");
+                    Assert.True(p.WaitForExit(20000));
+                }
+                finally { if (!p.HasExited) p.Kill(); }
+            }
+        }
+
+        // 7. The program keeps the column-group choice from one start to the next: its exit saves the
+        // choice it started with (to user.config, with its own config) for the next start.
+        [Fact]
+        public void ProgramKeepsTheColumnGroupChoiceOverARestart()
+        {
+            StartAndExit();
+            string config = Directory.GetFiles(WlanForm.Home, "user.config", SearchOption.AllDirectories).Single(f => f.Contains("WlanBarcodePrinter.exe"));
+            string hidden = "PrintAndFormat,,WLANBasicSettings,WLAN1,,WLAN3,WAN,LAN,MMU,CTM";
+            File.WriteAllText(config, "<configuration><userSettings><WlanBarcodePrinter.Properties.Settings><setting name=\"DisplayColumnNames\" serializeAs=\"String\"><value>"
+                + hidden + "</value></setting></WlanBarcodePrinter.Properties.Settings></userSettings></configuration>");
+            File.SetLastWriteTime(config, new DateTime(2000, 1, 1));
+            StartAndExit();
+            Assert.True(File.GetLastWriteTime(config).Year > 2000);
+            Assert.Contains("<value>" + hidden + "</value>", File.ReadAllText(config));
+        }
+
         // 8. Version shows its dialog; Help opens the manual through xdg-open.
         [Fact]
         public void VersionAndHelp()

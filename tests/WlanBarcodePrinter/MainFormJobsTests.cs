@@ -304,6 +304,80 @@ namespace KittingTools.Tests.Wlan
             }
         }
 
+        /// <summary>Chooses text in a combo cell's drop-down and leaves the cell; gives the text the drop-down opened on.</summary>
+        static string Choose(WlanForm w, int row, string column, string text)
+        {
+            w.Grid.CurrentCell = w.Grid.Rows[row].Cells[column];
+            w.Grid.BeginEdit(true);
+            var combo = (ComboBox)w.Grid.EditingControl;
+            string opened = (string)combo.SelectedItem;
+            combo.SelectedItem = text;
+            w.Grid.EndEdit();
+            return opened;
+        }
+
+        // 4. A combo cell shows its option's text; the chosen option is stored as its value and the
+        // row's locking follows (an Android format locks what Android doesn't take).
+        [Fact]
+        public void ComboCellShowsTheOptionAndStoresTheChosenOne()
+        {
+            using (var w = new WlanForm())
+            {
+                Assert.Equal("形式13", Choose(w, 0, "Format", "形式17 (Android)"));
+                Assert.Equal(17, w.Data.Rows[0]["Format"]);
+                Assert.Equal("形式17 (Android)", w.Grid.Rows[0].Cells["Format"].FormattedValue);
+                Assert.True(w.Grid.Rows[0].Cells["Power"].ReadOnly);
+            }
+        }
+
+        // 4. Options chosen in the grid are saved as their values and shown as their texts again.
+        [Fact]
+        public void ChosenOptionsAreSavedAndShownOnReopening()
+        {
+            using (var w = ThreeRows())
+            {
+                w.Grid.Rows[1].Cells["SSID"].Value = "office";
+                Choose(w, 1, "Sequrity", "31: 任意キーのみ");
+                Choose(w, 1, "Kind", "4 (2.4GHz/5GHz)");
+                string xml = Path.Combine(w.Dir, "doc.xml");
+                w.Set("m_strEditingFileName", xml);
+                w.Click("SaveStripMenuItem_Click");
+                using (var reopened = new WlanForm(xml))
+                {
+                    Assert.Equal("31: 任意キーのみ", reopened.Grid.Rows[1].Cells["Sequrity"].FormattedValue);
+                    Assert.Equal("4 (2.4GHz/5GHz)", reopened.Grid.Rows[1].Cells["Kind"].FormattedValue);
+                }
+            }
+        }
+
+        // 4. Leaving an IP cell runs the code's address check: a refused address keeps the cell in
+        // editing (where it can be corrected), an accepted one is kept.
+        [Fact]
+        public void LeavingAnIpCellChecksTheAddress()
+        {
+            using (var w = new WlanForm())
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Action tab = () => typeof(DataGridView).GetMethod("ProcessDialogKey", flags).Invoke(w.Grid, new object[] { Keys.Tab });
+                w.Grid.Rows[0].Cells["IP"].Value = "192.168.1.10";
+                w.Grid.CurrentCell = w.Grid.Rows[0].Cells["Gateway"];
+                w.Grid.BeginEdit(true);
+                var tb = (TextBox)w.Grid.EditingControl;
+                tb.Text = "999.1.1.1";
+                tab();
+                Assert.Equal("Gateway", w.Grid.CurrentCell.OwningColumn.Name);
+                Assert.Equal("", w.Data.Rows[0]["Gateway"]);
+                typeof(Control).GetMethod("OnKeyUp", flags).Invoke(tb, new object[] { new KeyEventArgs(Keys.Tab) });
+                var digit = new KeyPressEventArgs('1');
+                typeof(Control).GetMethod("OnKeyPress", flags).Invoke(tb, new object[] { digit });
+                Assert.False(digit.Handled);
+                tb.Text = "192.168.1.1";
+                tab();
+                Assert.Equal("DNS1", w.Grid.CurrentCell.OwningColumn.Name);
+                Assert.Equal("192.168.1.1", w.Data.Rows[0]["Gateway"]);
+            }
+        }
+
         static string[] Numbers(WlanForm w) => w.Data.Rows.Cast<DataRow>().Select(r => (string)r["Number"]).ToArray();
 
         static WlanForm ThreeRows()
@@ -460,6 +534,46 @@ namespace KittingTools.Tests.Wlan
                 settings["DisplayColumnNames"] = "All";
                 settings.Save();
             }
+        }
+
+        /// <summary>Starts the program itself (HOME as the tests') and leaves it through File > Exit.</summary>
+        static void StartAndExit()
+        {
+            string[] before = WindowIds();
+            var psi = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["HOME"] = WlanForm.Home;
+            psi.EnvironmentVariables["LANG"] = "C.UTF-8";
+            using (Process p = Process.Start(psi))
+            {
+                try
+                {
+                    string id = null;
+                    for (int i = 0; i < 40 && id == null; i++)
+                    {
+                        Thread.Sleep(250);
+                        id = WindowIds().Except(before).FirstOrDefault(w => Sh("xdotool getwindowname " + w).StartsWith("WlanBarcodePrinter"));
+                    }
+                    Sh("xdotool windowfocus " + id + " sleep 1 key alt+f sleep 1 key x");
+                    Assert.True(p.WaitForExit(20000));
+                }
+                finally { if (!p.HasExited) p.Kill(); }
+            }
+        }
+
+        // 7. The program keeps the column-group choice from one start to the next: its exit saves the
+        // choice it started with (to user.config, with its own config) for the next start.
+        [Fact]
+        public void ProgramKeepsTheColumnGroupChoiceOverARestart()
+        {
+            StartAndExit();
+            string config = Directory.GetFiles(WlanForm.Home, "user.config", SearchOption.AllDirectories).Single(f => f.Contains("WlanBarcodePrinter.exe"));
+            string hidden = "PrintAndFormat,,WLANBasicSettings,WLAN1,,WLAN3,WAN,LAN,MMU,CTM";
+            File.WriteAllText(config, "<configuration><userSettings><WlanBarcodePrinter.Properties.Settings><setting name=\"DisplayColumnNames\" serializeAs=\"String\"><value>"
+                + hidden + "</value></setting></WlanBarcodePrinter.Properties.Settings></userSettings></configuration>");
+            File.SetLastWriteTime(config, new DateTime(2000, 1, 1));
+            StartAndExit();
+            Assert.True(File.GetLastWriteTime(config).Year > 2000);
+            Assert.Contains("<value>" + hidden + "</value>", File.ReadAllText(config));
         }
 
         // 8. Version shows its dialog; Help opens the manual through xdg-open.

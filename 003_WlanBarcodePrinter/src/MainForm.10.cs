@@ -845,9 +845,8 @@ namespace WlanBarcodePrinter
 					sMDMServerIP = "00000000";
 				}
 				sbBarcode[numOfBarcode_LoopCnt].Append(sMDMServerIP);
-				// This reuses info slot 40, which the WAN section also fills with the APN, so both
-				// strings end up in one line when both sections are present.
-				sbInfo[40].AppendFormat("{0}{1}", Resources.MDMServerIP, drPrintInfo["MDMServerIP"].ToString());
+				// Info slot 45, beside the port's 46, so the IP has its own line apart from the APN's.
+				sbInfo[45].AppendFormat("{0}{1}", Resources.MDMServerIP, drPrintInfo["MDMServerIP"].ToString());
 
 
 				string sMDMServerPort;

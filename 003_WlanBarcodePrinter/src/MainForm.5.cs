@@ -638,9 +638,8 @@ namespace WlanBarcodePrinter
 				m_CurrentPage = 1; 
 				// 総ページ数計算
 				PreviewPrintController printControllerW = new PreviewPrintController();
-				// The original controller is saved and put back before the real print. If the
-				// counting pass throws, the preview controller stays in place and the progress
-				// dialog stays open.
+				// The original controller is put back and the progress dialog closed even when
+				// the counting pass throws.
 				PrintController printControllerOld = printDocument.PrintController;
 				printDocument.PrintController = printControllerW;
 							
@@ -654,10 +653,16 @@ namespace WlanBarcodePrinter
                     ppd.Title = "Making Barcodes";
                 }
 				ppd.Show();
-				printDocument.Print();
-				ppd.Close();
-				ppd = null;
-				printDocument.PrintController = printControllerOld;
+				try
+				{
+					printDocument.Print();
+				}
+				finally
+				{
+					ppd.Close();
+					ppd = null;
+					printDocument.PrintController = printControllerOld;
+				}
 				
 				// ここからが印刷
 				PrintDialog printDlg = new PrintDialog();
@@ -680,9 +685,22 @@ namespace WlanBarcodePrinter
 					m_FromPage = printDlg.PrinterSettings.FromPage;
 					m_ToPage = printDlg.PrinterSettings.ToPage;
 					m_CurrentPage = 1;
-					printDocument.DocumentName = m_strTitleCommonName;
 					printDocument.PrinterSettings = printDlg.PrinterSettings;
+					// Monoのプリンタ出力では文字の大きさがずれるため、範囲のページをプレビューと同じページ画像にして印刷する
+					printDocument.PrintController = printControllerW = new PreviewPrintController();
 					printDocument.Print();
+					printDocument.PrintController = printControllerOld;
+					PreviewPageInfo[] pages = printControllerW.GetPreviewPageInfo();
+					int nPage = 0;
+					PrintDocument printPages = new PrintDocument();
+					printPages.DocumentName = m_strTitleCommonName;
+					printPages.PrinterSettings = printDlg.PrinterSettings;
+					printPages.PrintPage += delegate(object s2, PrintPageEventArgs e2)
+					{
+						e2.Graphics.DrawImage(pages[nPage++].Image, e2.PageBounds);
+						e2.HasMorePages = nPage < pages.Length;
+					};
+					printPages.Print();
 				}
 				TopMost = false;
 			}

@@ -46,10 +46,10 @@ namespace KittingTools.Tests.Wlan
             Assert.True(handled.Count == onDialogs.Length, "a dialog was not shown");
         }
 
-        static string MessageText(Form box) =>
+        internal static string MessageText(Form box) =>
             (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box) ?? box.Text;
 
-        static void Press(Form dlg, params string[] texts)
+        internal static void Press(Form dlg, params string[] texts)
         {
             Button b = texts.Select(t => WlanForm.FindButton(dlg, t)).First(x => x != null);
             b.PerformClick();

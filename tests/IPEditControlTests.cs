@@ -10,7 +10,7 @@ namespace KittingTools.Tests
         [Theory]
         [InlineData("192.168.1.10", "192.168.1.10")]
         [InlineData("10.1", "10.1.0.0")]
-        [InlineData("10..3.4", "0.0.0.0")]
+        [InlineData("10..3.4", "10.0.3.4")]
         public void IPTextReadsBackWhatWasSet(string set, string expected)
         {
             using (var control = new IPEditControl())

@@ -29,7 +29,9 @@ namespace KittingIPEditControl
 					return tbIP1.Text + "." + tbIP2.Text + "." + tbIP3.Text
 					+ "." + tbIP4.Text;
 				else
-					return "0.0.0.0";
+					//空のパートは検証と同じく0とする。
+					return (tbIP1.Text.Length > 0 ? tbIP1.Text : "0") + "." + (tbIP2.Text.Length > 0 ? tbIP2.Text : "0") + "."
+					+ (tbIP3.Text.Length > 0 ? tbIP3.Text : "0") + "." + (tbIP4.Text.Length > 0 ? tbIP4.Text : "0");
 			}
 			set
 			{

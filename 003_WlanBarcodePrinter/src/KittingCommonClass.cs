@@ -47,7 +47,7 @@ namespace WlanBarcodePrinter
             byte[] arr = new byte[1024];
 
             uint iRet = KittingCommonClass.MakeCode128Image(arr, str, true);
-            if (iRet < 0)
+            if (iRet == 0)
             {
                 return null;
             }

@@ -147,12 +147,13 @@ namespace WlanBarcodePrinter
                             case "LanWINS2":
                             case "MDMServerIP":
                                 // The IP is converted to a hex string. If conversion fails, the
-                                // field's presence bit stays set in refercount but no bytes are
-                                // written for it.
+                                // field's presence bit is cleared again and no bytes are written
+                                // for it.
                                 string s3 = kcc.ExchangeIPTo16(dr[ds.name].ToString());
                                 if (string.IsNullOrEmpty(s3))
                                 {
                                     //print上で該当項目無視
+                                    refercount &= ~(0x0001 << (fieldcount - 1));
                                     continue;
                                 }
                                 else
@@ -314,9 +315,8 @@ namespace WlanBarcodePrinter
                             case "ScanChannel2":
                                 int ch = 0;
                                 string[] s7 = dr[ds.name].ToString().Split(',');
-                                // 5 GHz channel names map to bit values. Lookups use the raw split
-                                // text with no trimming, so "36, 40" or an empty cell throws
-                                // KeyNotFoundException.
+                                // 5 GHz channel names map to bit values. Lookups use the trimmed
+                                // split text, and names that are not listed add nothing.
                                 Dictionary<string, int> s8 = new Dictionary<string, int>()
                             {
                                 {"36",SCANCH2_36},{"100",SCANCH2_100},
@@ -332,7 +332,7 @@ namespace WlanBarcodePrinter
                             };
                                 foreach (string s9 in s7)
                                 {
-                                    ch += s8[s9];
+                                    ch += s8.TryGetValue(s9.Trim(), out int bit) ? bit : 0;
                                 }
                                 // 4byte
                                 s16 += ch.ToString("X8");
@@ -521,9 +521,9 @@ namespace WlanBarcodePrinter
             }
             if (curPageNumber > 1)  //裏ページ
             {
-                // Later pages may fill almost the whole page with information rows, nInfoRow / 3
-                // to a column.
-                nInfoRow = (b - 50) / y * 3;
+                // Later pages keep the bottom 460 units for the information box, as V3 does, and the
+                // barcodes above it: 460/14 = 32 rows per column, 96 text slots.
+                nInfoRow = 460 / y * 3;
                 nMaxLimit = b - (nInfoRow / 3 * y);
             }
             int nBeziWidth = (pw - smargin * 4) / 3;

@@ -316,8 +316,8 @@ namespace WlanBarcodePrinter
             infoLines[nInfoAreaColmunCnt].AppendFormat("AvailableTime:{0}s", row["AvailableTime"].ToString());
             barcodeLines[5].AppendFormat("{0:X1}", Convert.ToInt32(row["RssiSpan"].ToString()));
             infoLines[29].AppendFormat("RssiSpan:{0}dB", row["RssiSpan"].ToString());
-            // The second channel list is matched on exact text with no trimming. Entries not in
-            // the switch add nothing.
+            // The second channel list is matched on the trimmed text. Entries not in the switch add
+            // nothing.
             int channelMask2 = 0;
             string scanChannels2 = row["ScanChannel2"].ToString();
             char[] separator2 = new char[]
@@ -328,7 +328,7 @@ namespace WlanBarcodePrinter
             channels = channelList;
             foreach (string channel in channels)
             {
-                string channelName = channel;
+                string channelName = channel.Trim();
                 switch (channelName)
                 {
                     case "36":
@@ -569,17 +569,18 @@ namespace WlanBarcodePrinter
                     return;
                 }
                 Bitmap barcodeBitmap = kittingCommonClass.GetBarcodeBitmap(barcodeLines[k].ToString(), width, barcodeHeight);
+                string label = (k == 12 && IsEnableCell(row, "MMUPasswd")) ? barcodeLines[k].ToString(0, 6) + "*****" : barcodeLines[k].ToString();
                 if (k < m_nBarcodesPerPage / 2)
                 {
                     e.Graphics.DrawImage(barcodeBitmap, left, barcodeTop + k * barcodePitch);
                     // Each barcode is labelled with its 1-based number and its raw text under the
-                    // image.
-                    e.Graphics.DrawString(Resources.BarcodeNum + (k + 1).ToString() + " [" + barcodeLines[k] + "]", font, Brushes.Black, left, barcodeTop + barcodeHeight + margin + k * barcodePitch);
+                    // image, but the MMU password's text is masked as on the summary.
+                    e.Graphics.DrawString(Resources.BarcodeNum + (k + 1).ToString() + " [" + label + "]", font, Brushes.Black, left, barcodeTop + barcodeHeight + margin + k * barcodePitch);
                 }
                 else
                 {
                     e.Graphics.DrawImage(barcodeBitmap, left + (width + margin * 4), barcodeTop + (k - m_nBarcodesPerPage / 2) * barcodePitch);
-                    e.Graphics.DrawString(Resources.BarcodeNum + (k + 1).ToString() + " [" + barcodeLines[k] + "]", font, Brushes.Black, (float)(left + (width + margin * 4)), (float)(barcodeTop + barcodeHeight + margin + (k - m_nBarcodesPerPage / 2) * barcodePitch));
+                    e.Graphics.DrawString(Resources.BarcodeNum + (k + 1).ToString() + " [" + label + "]", font, Brushes.Black, (float)(left + (width + margin * 4)), (float)(barcodeTop + barcodeHeight + margin + (k - m_nBarcodesPerPage / 2) * barcodePitch));
                 }
             }
 		}

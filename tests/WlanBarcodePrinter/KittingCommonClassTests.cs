@@ -94,6 +94,12 @@ namespace KittingTools.Tests
         }
 
         [Fact]
+        public void GetBarcodeBitmapReturnsNullForTextCode128CannotCarry()
+        {
+            Assert.Null(Call("GetBarcodeBitmap", "山田太郎", 400, 20));
+        }
+
+        [Fact]
         public void Get2DBarcodeBitmapReturnsASquareBitmapOrNullWhenTheTextDoesNotFit()
         {
             var bitmap = (Bitmap)Call("Get2DBarcodeBitmap", "SSID=office;KEY=0123456789abcdef");

@@ -223,6 +223,7 @@ namespace WlanBarcodePrinter
                 }
 
             }
+            pregkey.Close();
             return true;
         }
 
@@ -269,6 +270,7 @@ namespace WlanBarcodePrinter
                 }
 
             }
+            pregkey.Close();
             return true;
         }
 

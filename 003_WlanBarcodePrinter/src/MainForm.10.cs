@@ -330,7 +330,7 @@ namespace WlanBarcodePrinter
 
 			// Each channel from 1 to 14 sets bit (channel-1); for example "1,6,11" gives 0x0421.
 			// Entries that are out of range or not numbers are silently skipped, and a repeated
-			// channel is added twice.
+			// channel sets its bit once.
 			UInt32 cScanChannel = 0;
 			String[] channels = drPrintInfo["ScanChannel"].ToString().Split(',');
 			foreach (string channel in channels)
@@ -340,7 +340,7 @@ namespace WlanBarcodePrinter
 				try
 				{
 					if ((Convert.ToInt32(cChannel.ToString()) > 0) && (Convert.ToInt32(cChannel.ToString()) < 15))
-						cScanChannel += (UInt32)Math.Pow(2, (Convert.ToInt32(cChannel.ToString()) - 1));
+						cScanChannel |= (UInt32)Math.Pow(2, (Convert.ToInt32(cChannel.ToString()) - 1));
 				}
 				catch
 				{
@@ -365,7 +365,7 @@ namespace WlanBarcodePrinter
 
 
 			// Only the listed 5 GHz channels add their mask bits. Any other entry is ignored, and
-			// a repeated channel is added twice.
+			// a repeated channel sets its bit once.
 			Int32 cScanChannel2 = 0;
 			String[] channels2 = drPrintInfo["ScanChannel2"].ToString().Split(',');
 			foreach (string channel in channels2)
@@ -374,25 +374,25 @@ namespace WlanBarcodePrinter
 				cChannel2 = channel.Trim();
 				switch(cChannel2)
 				{
-					case "36":  cScanChannel2 += (SCANCH2_36);  break;
-					case "40":  cScanChannel2 += (SCANCH2_40); break;
-					case "44":  cScanChannel2 += (SCANCH2_44); break;
-					case "48":  cScanChannel2 += (SCANCH2_48); break;
-					case "52":  cScanChannel2 += (SCANCH2_52); break;
-					case "56":  cScanChannel2 += (SCANCH2_56); break;
-					case "60":  cScanChannel2 += (SCANCH2_60); break;
-					case "64":  cScanChannel2 += (SCANCH2_64); break;
-					case "100": cScanChannel2 += (SCANCH2_100); break;
-					case "104": cScanChannel2 += (SCANCH2_104); break;
-					case "108": cScanChannel2 += (SCANCH2_108); break;
-					case "112": cScanChannel2 += (SCANCH2_112); break;
-					case "116": cScanChannel2 += (SCANCH2_116); break;
-					case "120": cScanChannel2 += (SCANCH2_120); break;
-					case "124": cScanChannel2 += (SCANCH2_124); break;
-					case "128": cScanChannel2 += (SCANCH2_128); break;
-					case "132": cScanChannel2 += (SCANCH2_132); break;
-					case "136": cScanChannel2 += (SCANCH2_136); break;
-					case "140": cScanChannel2 += (SCANCH2_140); break;
+					case "36":  cScanChannel2 |= (SCANCH2_36);  break;
+					case "40":  cScanChannel2 |= (SCANCH2_40); break;
+					case "44":  cScanChannel2 |= (SCANCH2_44); break;
+					case "48":  cScanChannel2 |= (SCANCH2_48); break;
+					case "52":  cScanChannel2 |= (SCANCH2_52); break;
+					case "56":  cScanChannel2 |= (SCANCH2_56); break;
+					case "60":  cScanChannel2 |= (SCANCH2_60); break;
+					case "64":  cScanChannel2 |= (SCANCH2_64); break;
+					case "100": cScanChannel2 |= (SCANCH2_100); break;
+					case "104": cScanChannel2 |= (SCANCH2_104); break;
+					case "108": cScanChannel2 |= (SCANCH2_108); break;
+					case "112": cScanChannel2 |= (SCANCH2_112); break;
+					case "116": cScanChannel2 |= (SCANCH2_116); break;
+					case "120": cScanChannel2 |= (SCANCH2_120); break;
+					case "124": cScanChannel2 |= (SCANCH2_124); break;
+					case "128": cScanChannel2 |= (SCANCH2_128); break;
+					case "132": cScanChannel2 |= (SCANCH2_132); break;
+					case "136": cScanChannel2 |= (SCANCH2_136); break;
+					case "140": cScanChannel2 |= (SCANCH2_140); break;
 				}
 			}
 

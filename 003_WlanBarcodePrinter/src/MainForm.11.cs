@@ -189,7 +189,6 @@ namespace WlanBarcodePrinter
             int nInfoPerPage;
             int marginLeft, marginTop, marginRight, marginBottom, marginWidth, marginHeight, space;
             int tpcSpace;
-            Font font8;
 
             System.DateTime now;
             string nowDataTime;
@@ -236,12 +235,12 @@ namespace WlanBarcodePrinter
             space = 8;
             tpcSpace = space - 4;
             //フォント種類
-            font8 = new Font("MS UI Gothic", 10, FontStyle.Regular);
-            Font font = new Font("MS UI Gothic", 16, FontStyle.Bold);
+            using Font font8 = new Font("MS UI Gothic", 10, FontStyle.Regular);
+            using Font font = new Font("MS UI Gothic", 16, FontStyle.Bold);
             //現在の時刻取得
             now = System.DateTime.Now;
-            e.Graphics.DrawString(this.tbCommonTitle.Text, font8, Brushes.Black, marginLeft, marginTop);
-            nowDataTime = now.Year.ToString() + "/" + now.Month.ToString() + "/" + now.Day.ToString() + " " + now.Hour.ToString() + ":" + now.Minute.ToString();
+            e.Graphics.DrawString(this.tbCommonTitle.Text.Substring(0, Math.Min(16, this.tbCommonTitle.Text.Length)), font8, Brushes.Black, marginLeft, marginTop);
+            nowDataTime = now.Year.ToString() + "/" + now.Month.ToString() + "/" + now.Day.ToString() + " " + now.Hour.ToString() + ":" + now.Minute.ToString("00");
             strPageCount = Properties.Resources.Page + curPageNumber.ToString() + "/" + maxPageNumber.ToString();
 
             // The summary box starts 290 above the bottom on page 1 and 460 above it on later
@@ -273,7 +272,7 @@ namespace WlanBarcodePrinter
                 // takes three lines (28, 28, 4).
                 for (j = 0; j < strInfoPrint.Length;j++)
                 {
-                    if (nInfoAreaRowNum4 > nInfoPerPage) break;
+                    if (nInfoAreaRowNum4 >= nInfoPerPage / 3 * 3) break;
                     strInfoAreAdisp = strInfoPrint[nInfonum].ToString();
                     // Empty entries are skipped. Index 111 is the highest entry read.
                     while (strInfoAreAdisp.Length == 0)
@@ -291,7 +290,7 @@ namespace WlanBarcodePrinter
                     {
                         nInfoAreaRowNum1 = 1;
                     }
-                    for (nInfoAreaRowNum2 = 0; nInfoAreaRowNum2 < nInfoAreaRowNum1; nInfoAreaRowNum2++)
+                    for (nInfoAreaRowNum2 = 0; nInfoAreaRowNum2 < nInfoAreaRowNum1 && nInfoAreaRowNum4 < nInfoPerPage / 3 * 3; nInfoAreaRowNum2++)
                     {
                         if ((nInfoAreaRowNum2 + 1) == nInfoAreaRowNum1)
                         {
@@ -324,14 +323,15 @@ namespace WlanBarcodePrinter
                 // The gray frame's height matches one column of lines plus padding above and
                 // below.
                 e.Graphics.DrawRectangle(graypen, marginLeft, nInfoAreaPosy - tpcSpace, marginWidth, 16 * (nInfoPerPage / 3) + (tpcSpace * 2));
+                graypen.Dispose();
             }
             e.Graphics.DrawString(nowDataTime, font8, Brushes.Black, marginRight - e.Graphics.MeasureString(nowDataTime, font8).Width - 10, marginTop);
             // The page number is placed using the width of the date string, so both lines start at
             // the same x.
             e.Graphics.DrawString(strPageCount, font8, Brushes.Black, marginRight - e.Graphics.MeasureString(nowDataTime, font8).Width - 10, marginTop + 12);
             strTitle = this.tbCommonTitle.Text;
-            // The title was already drawn in full above. Redrawing a 16-character prefix at the
-            // same spot keeps it short of the terminal ID at +200.
+            // The title is cut to 16 characters, as drawn above, so it stays short of the terminal
+            // ID at +200.
             if (strTitle.Length > 16)
             {
                 strTitle = strTitle.Substring(0, 16);
@@ -371,7 +371,7 @@ namespace WlanBarcodePrinter
                     {
                         return;
                     }
-                    Bitmap bit = kcc.GetBarcodeBitmap(strBarcode[nprintnum].ToString(), nBarcodeHoriArea, nyspace);
+                    using Bitmap bit = kcc.GetBarcodeBitmap(strBarcode[nprintnum].ToString(), nBarcodeHoriArea, nyspace);
                     if (j < nBarcodesPerPage3_2/2)
                     {
                         // The left column pads the number to two digits, for example "no.07". The
@@ -583,7 +583,7 @@ namespace WlanBarcodePrinter
             {
                 param += sb[index].ToString();
             }
-            Bitmap qrbitmap = kcc.Get2DBarcodeBitmap(param);
+            using Bitmap qrbitmap = kcc.Get2DBarcodeBitmap(param);
             if (qrbitmap == null)
             {
                 MessageBox.Show("Make QR Code Image.", "Error",

@@ -186,7 +186,7 @@ namespace WlanBarcodePrinter
                                 break;
                             case "Kind":
                                 // The length check only warns. The value is appended in full.
-                                if (ds.field_len > 8)
+                                if (dr[ds.name].ToString().Length > 8)
                                 {
                                     MessageBox.Show("[" + ds.name + "] Length>8");
                                 }
@@ -292,7 +292,7 @@ namespace WlanBarcodePrinter
                                 break;
                             // Builds a bitmask of 2.4 GHz channels 1 to 14, where channel n sets
                             // bit n-1. Entries that are not numbers or are out of range are
-                            // skipped. A repeated channel is added twice and corrupts the mask.
+                            // skipped. A repeated channel sets its bit once.
                             case "ScanChannel":
                                 int ch1 = 0;
                                 string[] s4 = dr[ds.name].ToString().Split(',');
@@ -304,7 +304,7 @@ namespace WlanBarcodePrinter
                                         int s5 = Convert.ToInt32(s20.ToString());
                                         if (s5 > 0 && s5 < 15)
                                         {
-                                            ch1 += 1 << (s5 - 1);
+                                            ch1 |= 1 << (s5 - 1);
                                         }
                                     }
                                     catch { }
@@ -332,7 +332,7 @@ namespace WlanBarcodePrinter
                             };
                                 foreach (string s9 in s7)
                                 {
-                                    ch += s8.TryGetValue(s9.Trim(), out int bit) ? bit : 0;
+                                    ch |= s8.TryGetValue(s9.Trim(), out int bit) ? bit : 0;
                                 }
                                 // 4byte
                                 s16 += ch.ToString("X8");
@@ -498,13 +498,13 @@ namespace WlanBarcodePrinter
             // The inner margin is 4 units smaller than the configured margin.
             int smargin = bmargin - 4;
             int fs = (int)Properties.Settings.Default.FontSize;
-            Font printFont = new Font("MS UI Gothic", fs, FontStyle.Regular);
+            using Font printFont = new Font("MS UI Gothic", fs, FontStyle.Regular);
             DateTime date = DateTime.Now;
 
-            e.Graphics.DrawString(tbCommonTitle.Text, printFont, Brushes.Black,
+            e.Graphics.DrawString(tbCommonTitle.Text.Substring(0, Math.Min(16, tbCommonTitle.Text.Length)), printFont, Brushes.Black,
                     l, t);
             string dt = date.Year.ToString() + "/" + date.Month.ToString() + "/" + date.Day + " " +
-                         date.Hour.ToString() + ":" + date.Minute.ToString();
+                         date.Hour.ToString() + ":" + date.Minute.ToString("00");
             string page = WlanBarcodePrinter.Properties.Resources.Page
                 + curPageNumber.ToString() + "/" + maxPageNumber.ToString()
                 + ((curPageNumber == 1) ? WlanBarcodePrinter.Properties.Resources.FrontSide : WlanBarcodePrinter.Properties.Resources.BackSide);
@@ -546,9 +546,8 @@ namespace WlanBarcodePrinter
                 {
                     for (int i = 0; i < strInfoPrint.Length; i++)
                     {
-                        // Stop once the slots are full. Because the check is >, one more line can
-                        // still be drawn beyond nInfoRow.
-                        if (s10 > nInfoRow)
+                        // Stop once the slots are full, also inside a wrapped entry.
+                        if (s10 >= nInfoRow)
                         {
                             break;
                         }
@@ -582,7 +581,7 @@ namespace WlanBarcodePrinter
                         {
                             s2index = 1;
                         }
-                        for (s2index2 = 0; s2index2 < s2index; s2index2++)
+                        for (s2index2 = 0; s2index2 < s2index && s10 < nInfoRow; s2index2++)
                         {
                             if ((s2index2 + 1) == s2index)
                             {
@@ -621,7 +620,7 @@ namespace WlanBarcodePrinter
                     }//repeat print
 
                     //インフォメーション周りのボックス
-                    Pen p = new Pen(Color.Gray, 1);
+                    using Pen p = new Pen(Color.Gray, 1);
                     e.Graphics.DrawRectangle(p, l, nMaxLimit - smargin, pw, y * (nInfoRow / 3) + smargin * 2);
                 }
                 #endregion
@@ -634,8 +633,8 @@ namespace WlanBarcodePrinter
             string s19 = tbCommonTitle.Text;
             if (s19.Length > 16)
             {
-                // The title is cut to 16 characters and drawn again over the full title drawn
-                // above.
+                // The title is cut to 16 characters, as drawn above, so it stays short of the
+                // terminal ID at +200.
                 s19 = s19.Substring(0, 16);
             }
             e.Graphics.DrawString(s19, printFont, Brushes.Black,
@@ -655,7 +654,7 @@ namespace WlanBarcodePrinter
                 {
                     if (strBarcode.Length > nIndex && strBarcode[nIndex].ToString().Length != 0)
                     {
-                        Bitmap barcode_bitmap = kcc.Get2DBarcodeBitmap(strBarcode[nIndex].ToString());
+                        using Bitmap barcode_bitmap = kcc.Get2DBarcodeBitmap(strBarcode[nIndex].ToString());
                         if (barcode_bitmap == null)
                         {
                             MessageBox.Show("Make QR Code Image.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -676,7 +675,7 @@ namespace WlanBarcodePrinter
                     {
                         if (strBarcode.Length > nIndex && strBarcode[nIndex].ToString().Length != 0)
                         {
-                            Bitmap barcode_bitmap = kcc.Get2DBarcodeBitmap(strBarcode[nIndex].ToString());
+                            using Bitmap barcode_bitmap = kcc.Get2DBarcodeBitmap(strBarcode[nIndex].ToString());
                             if (barcode_bitmap == null)
                             {
                                 MessageBox.Show("Make QR Code Image.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -726,7 +725,7 @@ namespace WlanBarcodePrinter
                     {
                         return;
                     }
-                    Bitmap bmp = kcc.GetBarcodeBitmap(strBarcode[nIndex].ToString(), nBarcodeWidth, nHeight);
+                    using Bitmap bmp = kcc.GetBarcodeBitmap(strBarcode[nIndex].ToString(), nBarcodeWidth, nHeight);
                     //横に改行
                     if (i == maxCount1 * size)
                     {

@@ -302,7 +302,7 @@ namespace WlanBarcodePrinter
                 // throws on other text.
                 if (Convert.ToInt32(trimmedChannel.ToString()) > 0 && Convert.ToInt32(trimmedChannel.ToString()) < 15)
                 {
-                    channelMask += (int)Math.Pow(2.0, (double)(Convert.ToInt32(trimmedChannel.ToString()) - 1));
+                    channelMask |= (int)Math.Pow(2.0, (double)(Convert.ToInt32(trimmedChannel.ToString()) - 1));
                 }
             }
             barcodeLines[5].AppendFormat("{0:X4}", channelMask);
@@ -332,61 +332,61 @@ namespace WlanBarcodePrinter
                 switch (channelName)
                 {
                     case "36":
-                        channelMask2 = channelMask2 + SCANCH2_36;
+                        channelMask2 |= SCANCH2_36;
                         break;
                     case "40":
-                        channelMask2 = channelMask2 + SCANCH2_40;
+                        channelMask2 |= SCANCH2_40;
                         break;
                     case "44":
-                        channelMask2 = channelMask2 + SCANCH2_44;
+                        channelMask2 |= SCANCH2_44;
                         break;
                     case "48":
-                        channelMask2 = channelMask2 + SCANCH2_48;
+                        channelMask2 |= SCANCH2_48;
                         break;
                     case "52":
-                        channelMask2 += SCANCH2_52;
+                        channelMask2 |= SCANCH2_52;
                         break;
                     case "56":
-                        channelMask2 += SCANCH2_56;
+                        channelMask2 |= SCANCH2_56;
                         break;
                     case "60":
-                        channelMask2 += SCANCH2_60;
+                        channelMask2 |= SCANCH2_60;
                         break;
                     case "64":
-                        channelMask2 += SCANCH2_64;
+                        channelMask2 |= SCANCH2_64;
                         break;
                     case "100":
-                        channelMask2 += SCANCH2_100;
+                        channelMask2 |= SCANCH2_100;
                         break;
                     case "104":
-                        channelMask2 += SCANCH2_104;
+                        channelMask2 |= SCANCH2_104;
                         break;
                     case "108":
-                        channelMask2 += SCANCH2_108;
+                        channelMask2 |= SCANCH2_108;
                         break;
                     case "112":
-                        channelMask2 += SCANCH2_112;
+                        channelMask2 |= SCANCH2_112;
                         break;
                     case "116":
-                        channelMask2 += SCANCH2_116;
+                        channelMask2 |= SCANCH2_116;
                         break;
                     case "120":
-                        channelMask2 += SCANCH2_120;
+                        channelMask2 |= SCANCH2_120;
                         break;
                     case "124":
-                        channelMask2 += SCANCH2_124;
+                        channelMask2 |= SCANCH2_124;
                         break;
                     case "128":
-                        channelMask2 += SCANCH2_128;
+                        channelMask2 |= SCANCH2_128;
                         break;
                     case "132":
-                        channelMask2 += SCANCH2_132;
+                        channelMask2 |= SCANCH2_132;
                         break;
                     case "136":
-                        channelMask2 += SCANCH2_136;
+                        channelMask2 |= SCANCH2_136;
                         break;
                     case "140":
-                        channelMask2 += SCANCH2_140;
+                        channelMask2 |= SCANCH2_140;
                         break;
                 }
             }
@@ -505,11 +505,11 @@ namespace WlanBarcodePrinter
             int bottom = e.MarginBounds.Bottom + 50;
             int areaWidth = right - left;
             int margin = 8;
-            Font font = new Font("MS UI Gothic", 10f, FontStyle.Regular);
-            Font titleFont = new Font("MS UI Gothic", 16f, FontStyle.Bold);
+            using Font font = new Font("MS UI Gothic", 10f, FontStyle.Regular);
+            using Font titleFont = new Font("MS UI Gothic", 16f, FontStyle.Bold);
             DateTime now = DateTime.Now;
             e.Graphics.DrawString(Resources.WLANParams, font, Brushes.Black, left, top);
-            string dateText = string.Concat(now.Year.ToString(), "/", now.Month.ToString(), "/", now.Day.ToString(), " ", now.Hour.ToString(), ":", now.Minute.ToString());
+            string dateText = string.Concat(now.Year.ToString(), "/", now.Month.ToString(), "/", now.Day.ToString(), " ", now.Hour.ToString(), ":", now.Minute.ToString("00"));
             // The summary area takes the bottom 250 points. Its box is 208 plus the margins high,
             // which fits 13 rows 16 apart.
             int infoTop = bottom - 250;
@@ -542,11 +542,11 @@ namespace WlanBarcodePrinter
                 // The second channel list is drawn into a 200 by 48 box so that a long list wraps
                 // instead of running off the page.
                 e.Graphics.DrawString(infoLines[33].ToString(), font, Brushes.Black, new RectangleF((float)(left + (columnWidth * 2 + margin * 4) + margin), (float)(infoTop + InfoMAX_V3), 200f, 48f));
-                Pen grayPen = new Pen(Color.Gray, 1f);
+                using Pen grayPen = new Pen(Color.Gray, 1f);
                 e.Graphics.DrawRectangle(grayPen, left, infoTop - margin, areaWidth, 208 + margin * 2);
                 e.Graphics.DrawString(dateText, font, Brushes.Black, (float)(right) - e.Graphics.MeasureString(dateText, font).Width - 10, (float)top);
                 e.Graphics.DrawString(tbCommonTitle.Text, titleFont, Brushes.Black, (float)(left + margin), (float)(top + 40));
-                Pen bluePen = new Pen(Color.Blue, 3f);
+                using Pen bluePen = new Pen(Color.Blue, 3f);
                 e.Graphics.DrawRectangle(bluePen, left, top + 40 - margin, areaWidth, e.Graphics.MeasureString(tbCommonTitle.Text, titleFont).Height + margin * 2);
                 string terminalText = "";
                 terminalText = string.Format("{0}{1}", Resources.TerminalID, row["Number"].ToString());
@@ -568,7 +568,7 @@ namespace WlanBarcodePrinter
                 {
                     return;
                 }
-                Bitmap barcodeBitmap = kittingCommonClass.GetBarcodeBitmap(barcodeLines[k].ToString(), width, barcodeHeight);
+                using Bitmap barcodeBitmap = kittingCommonClass.GetBarcodeBitmap(barcodeLines[k].ToString(), width, barcodeHeight);
                 string label = (k == 12 && IsEnableCell(row, "MMUPasswd")) ? barcodeLines[k].ToString(0, 6) + "*****" : barcodeLines[k].ToString();
                 if (k < m_nBarcodesPerPage / 2)
                 {

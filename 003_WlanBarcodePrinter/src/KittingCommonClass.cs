@@ -47,7 +47,7 @@ namespace WlanBarcodePrinter
             byte[] arr = new byte[1024];
 
             uint iRet = KittingCommonClass.MakeCode128Image(arr, str, true);
-            if (iRet < 0)
+            if (iRet == 0)
             {
                 return null;
             }
@@ -223,6 +223,7 @@ namespace WlanBarcodePrinter
                 }
 
             }
+            pregkey.Close();
             return true;
         }
 
@@ -269,6 +270,7 @@ namespace WlanBarcodePrinter
                 }
 
             }
+            pregkey.Close();
             return true;
         }
 

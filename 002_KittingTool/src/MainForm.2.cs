@@ -703,6 +703,7 @@ namespace KittingTool
 						LogAdd(0, "", "新規プロジェクト " + strNewProjectDir + " を作成しました");
 						// 前に開いていたプロジェクトの行を持ち込まない
 						this.KittingDataSet.Clear();
+						RedrawStatus();
 						// This saves the initial parameter, base and product files into the newly
 						// created folder. m_strProjectDir must already be set, because SaveProject
 						// writes to that path.
@@ -1030,14 +1031,19 @@ namespace KittingTool
 			// クリップボードにあるデータ（文字列であるか）をチェックする
 			string strText = Clipboard.GetText().Replace("\r\n", "\n").Replace('\r', '\n');	// 改行コードを統一させる
 			string[] aLines = strText.TrimEnd('\n').Split('\n');
-			if (aLines.Length == 0) {
+			if (strText.Length == 0) {
 				// 貼り付けデータがない場合は、
 				BasePasteMenuItem.Enabled = false;
+			}
+			else {
+				BasePasteMenuItem.Enabled = true;
 			}
 
 			// Deleting a base entry is offered only when whole rows are selected. Otherwise cut
 			// and clear depend on whether any cell is selected.
 			if (StoreDataGridView.SelectedRows.Count != 0) {
+				BaseCutMenuItem.Enabled = true;
+				BaseDeleteMenuItem.Enabled = true;
 				BaseInfoDeleteMenuItem.Enabled = true;
 				BaseInfoDeleteMenuItem.Visible = true;
 			}

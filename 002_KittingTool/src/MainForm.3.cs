@@ -64,10 +64,15 @@ namespace KittingTool
                 return;
             }
 
-            // The block paste starts from SelectedCells[0], which is not always the top-left cell
-            // of the selection, because its order follows how the cells were selected.
+            // The block paste starts from the top-left cell of the selection. SelectedCells is in
+            // the order the cells were selected, so the smallest row and column are taken.
             int nRow = StoreDataGridView.SelectedCells[0].RowIndex;
             int nCol = StoreDataGridView.SelectedCells[0].ColumnIndex;
+            foreach (DataGridViewCell selCell in StoreDataGridView.SelectedCells)
+            {
+                nRow = Math.Min(nRow, selCell.RowIndex);
+                nCol = Math.Min(nCol, selCell.ColumnIndex);
+            }
 
             foreach (string line in pasteLines)
             {
@@ -117,19 +122,25 @@ namespace KittingTool
             strPaste = strPaste.Replace('\r', '\n');
             string[] pasteLines = strPaste.TrimEnd('\n').Split('\n');
 
-            // String.Split always returns at least one element, so this condition never holds and
-            // the paste item is never disabled here.
-            if (pasteLines.Length == 0)
+            // String.Split always returns at least one element, so the clipboard text itself is
+            // checked: paste is offered only when there is text.
+            if (strPaste.Length == 0)
             {
                 //貼付不可
                 KittingPasteMenuItem.Enabled = false;
+            }
+            else
+            {
+                KittingPasteMenuItem.Enabled = true;
             }
 
             //行が選択されているかどうか
             if (KittingDataGridView.SelectedRows.Count != 0)
             {
-                // Whole-row selection shows the machine delete and info-creation items, and this
-                // branch leaves cut and delete in whatever state the last opening set.
+                // Whole-row selection shows the machine delete and info-creation items, and cut
+                // and delete are offered for the selected cells.
+                KittingCutMenuItem.Enabled = true;
+                KittingDeleteMenuItem.Enabled = true;
                 KittingDeleteMachineMenuItem.Enabled = true;
                 KittingDeleteMachineMenuItem.Visible = true;
                 KittingCreateInfoToolStripMenuItem.Enabled = true;
@@ -364,9 +375,8 @@ namespace KittingTool
                 for (int x = 0; x < KittingDataGridView.SelectedCells.Count; x++)
                 {
                     DataGridViewCell cell = KittingDataGridView.SelectedCells[x];
-                    // Unlike the other two grids, this single-value fill skips read-only cells.
-                    // The block paste below does not check ReadOnly and relies on the setter
-                    // throwing.
+                    // Unlike the other two grids, this single-value fill skips read-only cells, as
+                    // the block paste below does.
                     if (cell.ReadOnly == false)
                     {
                         try
@@ -381,8 +391,14 @@ namespace KittingTool
                 return;
             }
 
+            // 選択範囲の左上のセルから貼り付ける
             int nRow = KittingDataGridView.SelectedCells[0].RowIndex;
             int nCol = KittingDataGridView.SelectedCells[0].ColumnIndex;
+            foreach (DataGridViewCell selCell in KittingDataGridView.SelectedCells)
+            {
+                nRow = Math.Min(nRow, selCell.RowIndex);
+                nCol = Math.Min(nCol, selCell.ColumnIndex);
+            }
 
             foreach (string line in pasteLines)
             {
@@ -394,7 +410,11 @@ namespace KittingTool
                     {
                         // The grid indexer takes the column first and the row second.
                         DataGridViewCell cell = KittingDataGridView[celIndex, nRow];
-                        cell.Value = pasteWord;
+                        // 読み取り専用の列（シリアル番号、MACアドレス、日時）は書き換えない
+                        if (cell.ReadOnly == false)
+                        {
+                            cell.Value = pasteWord;
+                        }
                     }
                     catch
                     {
@@ -464,17 +484,23 @@ namespace KittingTool
             strPaste = strPaste.Replace('\r', '\n');
             string[] pasteLines = strPaste.TrimEnd('\n').Split('\n');
 
-            // As in the other grids, Split never returns an empty array, so this check never
-            // disables paste.
-            if (pasteLines.Length == 0)
+            // As in the other grids, Split never returns an empty array, so the clipboard text
+            // itself is checked.
+            if (strPaste.Length == 0)
             {
                 //貼付不可
                 MachinePasteMenuItem.Enabled = false;
+            }
+            else
+            {
+                MachinePasteMenuItem.Enabled = true;
             }
 
             //行が選択されているかどうか
             if (MachineDataGridView.SelectedRows.Count != 0)
             {
+                MachineCutMenuItem.Enabled = true;
+                MachineDeleteMenuItem.Enabled = true;
                 MachineInfoDeleteMenuItem.Enabled = true;
                 MachineInfoDeleteMenuItem.Visible = true;
             }
@@ -543,10 +569,13 @@ namespace KittingTool
             //コピーを実行
             MachineCopyMenuItem_Click(sender, e);
 
-            // Unlike the cut in the kitting grid, this one clears read-only cells too, and relies
-            // on the setter throwing to leave them alone.
             foreach (DataGridViewCell cell in MachineDataGridView.SelectedCells)
             {
+                // 読み取り専用のセルは消さない（値の設定は読み取り専用でも例外にならない）
+                if (cell.ReadOnly)
+                {
+                    continue;
+                }
                 try
                 {
                     cell.Value = "";
@@ -623,8 +652,14 @@ namespace KittingTool
                 return;
             }
 
+            // 選択範囲の左上のセルから貼り付ける
             int nRow = MachineDataGridView.SelectedCells[0].RowIndex;
             int nCol = MachineDataGridView.SelectedCells[0].ColumnIndex;
+            foreach (DataGridViewCell selCell in MachineDataGridView.SelectedCells)
+            {
+                nRow = Math.Min(nRow, selCell.RowIndex);
+                nCol = Math.Min(nCol, selCell.ColumnIndex);
+            }
 
             foreach (string line in pasteLines)
             {
@@ -1257,10 +1292,10 @@ namespace KittingTool
                 nCol = 0;
             }
 
-            // The search covers at most Rows.Count rows, starting at the current row and wrapping
-            // to the top, so the current cell and the cells before it in its row are only checked
-            // again if no other row matches.
-            for (int irow = 0; irow < dv.Rows.Count; irow++)
+            // The search covers Rows.Count + 1 rows, starting at the current row and wrapping to
+            // the top, so the current cell and the cells before it in its row are checked last,
+            // once no other row matches.
+            for (int irow = 0; irow <= dv.Rows.Count; irow++)
             {
                 for (int icol = nCol; icol < dv.Columns.Count; icol++)
                 {
@@ -1391,7 +1426,8 @@ namespace KittingTool
                 nCol = 0;
             }
 
-            for (int i = 0; i < dv.Rows.Count; i++)
+            // 現在の行は最後にもう一度、右側のセルまで調べる
+            for (int i = 0; i <= dv.Rows.Count; i++)
             {
                 // The column loop counts down to 0, so within a row the cells are scanned from
                 // right to left.
@@ -1421,8 +1457,8 @@ namespace KittingTool
                 }
                 nCol = dv.Columns.Count - 1;
                 nRow--;
-                // Moving up past row 0 wraps to the last row, so every row is checked exactly
-                // once.
+                // Moving up past row 0 wraps to the last row, so every row is checked, and the
+                // current row once more at the end.
                 if (nRow < 0)
                 {
                     nRow = dv.RowCount - 1;

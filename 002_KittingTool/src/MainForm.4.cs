@@ -286,11 +286,11 @@ namespace KittingTool
 			
 			StringBuilder stringBuilder = new StringBuilder();
 			// リストビューからログ情報を作成
+			// カンマや「"」を含む項目は「"」で囲み、中の「"」は二重にする
+			Func<string, string> csv = s => (s.IndexOf(',') < 0 && s.IndexOf('"') < 0) ? s : "\"" + s.Replace("\"", "\"\"") + "\"";
 			foreach (ListViewItem item in LoglistView.Items)
 			{
-				// Fields are joined with commas without quoting, so a message containing a comma
-				// adds a column in the CSV.
-				stringBuilder.AppendLine(item.SubItems[0].Text.ToString() + "," + item.SubItems[1].Text.ToString() + "," +item.SubItems[2].Text.ToString());
+				stringBuilder.AppendLine(csv(item.SubItems[0].Text.ToString()) + "," + csv(item.SubItems[1].Text.ToString()) + "," + csv(item.SubItems[2].Text.ToString()));
 			}
 			// ファイル出力
 			Encoding utf8 = Encoding.GetEncoding(932);
@@ -1421,6 +1421,7 @@ namespace KittingTool
 				}
 			}
 			printedit.ShowDialog();
+			printedit.Dispose();
 		}
 	}
 }

@@ -66,19 +66,24 @@ namespace KittingTool
             {
                 BarcodeImage = kittingClass.GetBarcodeBitmap(strEnableBarcode[i].ToString(), Width2, 60);
 
+                // 符号化できなかったバーコードは描かず、番号だけを印刷する
                 if (i < 5)
                 {
-                    e.Graphics.DrawImage(BarcodeImage, e.MarginBounds.Left, e.MarginBounds.Top + 200 + i * 100);
+                    if (BarcodeImage != null)
+                        e.Graphics.DrawImage(BarcodeImage, e.MarginBounds.Left, e.MarginBounds.Top + 200 + i * 100);
                     e.Graphics.DrawString("バーコード番号：" + (i+1).ToString(), LogFont, 
                         Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top + 260 + space + i * 100);
                 }
                 else
                 {
-                    e.Graphics.DrawImage(BarcodeImage, e.MarginBounds.Left + (Width2 + (int)(space * 4)),
-                        e.MarginBounds.Top + 200 + (i - 5) * 100);
+                    if (BarcodeImage != null)
+                        e.Graphics.DrawImage(BarcodeImage, e.MarginBounds.Left + (Width2 + (int)(space * 4)),
+                            e.MarginBounds.Top + 200 + (i - 5) * 100);
                     e.Graphics.DrawString("バーコード番号：" + (i+1).ToString(), LogFont, 
                         Brushes.Black, e.MarginBounds.Left + (Width2 + (int)(space * 4)), e.MarginBounds.Top + 260 + space + (i - 5) * 100);
                 }
+                if (BarcodeImage != null)
+                    BarcodeImage.Dispose();
             }
                 
             // 情報印刷
@@ -99,6 +104,12 @@ namespace KittingTool
             Pen myPen3 = new Pen(System.Drawing.Color.Gray, 1);
             e.Graphics.DrawRectangle(myPen3, e.MarginBounds.Left, PosY - space,
                 e.MarginBounds.Width, 112 + space * 2);
+
+            // 描画に使ったフォントとペンを解放する
+            myPen2.Dispose();
+            myPen3.Dispose();
+            font.Dispose();
+            LogFont.Dispose();
         }
 
         private void splitter1_SplitterMoving(object sender, System.Windows.Forms.SplitterEventArgs e)
@@ -330,7 +341,8 @@ namespace KittingTool
             byte[] retData = new byte[1024];
 
             uint ret = MakeCode128Image(retData, str, true);
-            if (ret < 0)
+            // 符号化できない文字列では 0 が返る
+            if (ret == 0)
             {
                 return null;
             }
@@ -442,7 +454,11 @@ namespace KittingTool
             int i = 0;
             foreach (string str in strIP)
             {
-                nIP[i] = Convert.ToInt32(str);
+                // 数値でなければIPアドレスではないので通常の文字列として処理する
+                if (!int.TryParse(str, out nIP[i]))
+                {
+                    return GetNextNumericString(strValue);
+                }
                 i++;
             }
 
@@ -506,8 +522,8 @@ namespace KittingTool
                 string strValue;
                 strValue = (string)RecentProject.GetValue(strKeyName);
 
-                // ローカル変数に格納
-                if (strValue != "")
+                // ローカル変数に格納（値のないキーは読み飛ばす）
+                if (!string.IsNullOrEmpty(strValue))
                 {
                     // 引加で格納
                     mRrecentProjectCollection.Add(strValue);

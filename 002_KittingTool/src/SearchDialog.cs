@@ -602,10 +602,11 @@ namespace KittingTool{
 			{
 				try
 				{
-					// Any exception from either assignment is swallowed, so a value that cannot be
-					// applied leaves the selection as it was.
-					cbSearchColumn.SelectedValue = value;
-					cbReplaceColumn.SelectedValue = value;
+					// The lists are filled with Items.Add and have no data source, so the item is
+					// chosen by its text. A value that is not in the lists leaves the selection as
+					// it was, and any exception from either assignment is swallowed.
+					cbSearchColumn.Text = value;
+					cbReplaceColumn.Text = value;
 				}catch{}
 			}
 		}
@@ -741,9 +742,9 @@ namespace KittingTool{
 		}
 		private void SearchDialog_Load(object sender, System.EventArgs e)
 		{
-			// Focus is set on Load so the user can type at once; on the first display, Load runs
-			// before the form is shown.
-			this.tbSearchText.Focus();
+			// The search box is made the active control on Load so the user can type at once; on
+			// the first display, Load runs before the form is shown, where Focus would fail.
+			this.tbSearchText.Select();
 		}
 
 		private void tabSearchControl_SelectedIndexChanged(object sender, System.EventArgs e)

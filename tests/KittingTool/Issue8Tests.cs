@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using KittingTool;
 using Xunit;
@@ -214,6 +215,26 @@ namespace KittingTools.Tests.KittingTool
                 string crypt = codes.Single(c => c.StartsWith("K10807")).Substring(6) + codes.Single(c => c.StartsWith("K10808")).Substring(6);
                 Type decoder = typeof(WlanBarcodePrinter.MainForm).Assembly.GetType("WlanBarcodePrinter.KittingCommonClass");
                 Assert.Equal("secret-pass", decoder.GetMethod("DecodeFromCrypt").Invoke(Activator.CreateInstance(decoder), new object[] { crypt }));
+            }
+        }
+
+        [Fact]
+        public void PrintParams_FolderNameCode128CannotCarry_PrintsTheOtherBarcodes()
+        {
+            using (var k = new KtForm())
+            {
+                k.Project();
+                Parameters(k, "192.168.1.10", "/srv/kitroot");
+                KtForm.WithDialog(() => k.Click("btnPrintParams_Click"), f => f.Close());
+                // Barcode 01 as the print button builds it for the folder /srv/キッティング, which Code 128 cannot carry.
+                k.Item<StringBuilder[]>("strEnableBarcode")[0].Replace("kitroot", "キッティング");
+                PreviewPageInfo[] pages = PrintPages(k.Item<PrintDocument>("printDocument"));
+
+                Assert.Single(pages);
+                string[] codes = ReadBarcodes(pages[0].Image, k.Dir);
+                Assert.DoesNotContain(codes, c => c.StartsWith("K10801"));
+                Assert.Contains("K10802C0A8010A", codes);
+                Assert.Contains("K108061kit-ssid", codes);
             }
         }
 

@@ -47,6 +47,7 @@ namespace KittingTools.Tests.KittingTool
                 Assert.True(File.Exists(Path.Combine(dir, "BaseCode.xml")));
                 Assert.True(File.Exists(Path.Combine(dir, "MachineCode.xml")));
                 Assert.Equal(0, k.Devices.Rows.Count);
+                Assert.Equal("全端末数：---台", k.Item<ToolStripStatusLabel>("toolStripAll").Text);
                 Assert.False(File.Exists(Path.Combine(dir, "KittingSet", "OLD1.ini")));
                 Assert.True(k.Item<TabControl>("tabControl").Visible);
             }
@@ -69,6 +70,21 @@ namespace KittingTools.Tests.KittingTool
                 string[] expected = { dirs[1], dirs[5], dirs[4], dirs[3], dirs[2] };
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\DORDARIO\KittingTool"))
                     Assert.Equal(expected, Enumerable.Range(1, 5).Select(i => (string)key.GetValue(i.ToString("D4"))));
+                Assert.Equal(expected, k.Item<ToolStripMenuItem>("RecentProjectMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+        }
+
+        [Fact]
+        public void RecentList_KeyMissingInTheMiddle_KeepsTheOtherProjects()
+        {
+            using (var k = new KtForm())
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\DORDARIO\KittingTool", false);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\DORDARIO\KittingTool"))
+                    foreach (int i in new[] { 1, 3, 4, 5 }) key.SetValue(i.ToString("D4"), Path.Combine(k.Dir, "P" + i));
+                string dir = Path.Combine(k.Dir, "new");
+                k.NewProject(dir);
+                string[] expected = new[] { dir }.Concat(new[] { 1, 3, 4, 5 }.Select(i => Path.Combine(k.Dir, "P" + i))).ToArray();
                 Assert.Equal(expected, k.Item<ToolStripMenuItem>("RecentProjectMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             }
         }
@@ -177,6 +193,12 @@ namespace KittingTools.Tests.KittingTool
                 Assert.Equal(new object[] { "T01", "T01" }, k.Devices.Rows.Cast<System.Data.DataRow>().Select(r => r["MachineNum"]));
 
                 string serial = k.Devices.Rows[0]["SerialNo"].ToString();
+                string mac = k.Devices.Rows[0]["MAC"].ToString();
+                KtForm.Select(g, ("SerialNo", 0));
+                Clipboard.SetText("S9\tMAC9\tT01\tsato\r\n");
+                k.Click("KittingPasteMenuItem_Click");
+                Assert.Equal(new object[] { serial, mac, "sato" }, new[] { "SerialNo", "MAC", "UserName" }.Select(c => k.Devices.Rows[0][c]));
+
                 KtForm.Select(g, ("MachineNum", 0), ("SerialNo", 0));
                 k.Click("KittingCutMenuItem_Click");
                 Assert.Contains("T01", Clipboard.GetText());
@@ -208,6 +230,11 @@ namespace KittingTools.Tests.KittingTool
                 Assert.True(dlg.Visible);
                 dlg.FireNextSearch("R2", "全て");
                 Assert.Equal("R2", k.Grid.CurrentCell.Value);
+                // The host chooses the column; the dialog's own search button then looks in it only.
+                dlg.Column = "端末番号";
+                dlg.Controls.Find("tbSearchText", true)[0].Text = "0";
+                ((Button)dlg.Controls.Find("btnNextSearch", true)[0]).PerformClick();
+                Assert.Equal("MachineNum", k.Grid.CurrentCell.OwningColumn.Name);
                 dlg.FireReplaceAll("tanaka", "suzuki", "管理者");
                 Assert.Equal(new object[] { "suzuki", "suzuki" }, k.Devices.Rows.Cast<System.Data.DataRow>().Select(r => r["UserName"]));
                 dlg.Close();

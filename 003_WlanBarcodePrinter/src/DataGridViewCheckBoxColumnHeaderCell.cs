@@ -89,7 +89,7 @@ namespace WlanBarcodePrinter
         void RaiseCheckBoxCheckedChanged(EventArgs e)
         {
             Console.WriteLine(_checkState);
-            // Args are filled but never delivered; OnHeaderCheckBoxClick is not raised here.
+            // Args are delivered to OnHeaderCheckBoxClick once the rows have the value.
             CheckBoxHeaderEventArgs args = new CheckBoxHeaderEventArgs();
             args.Checked = _checkState;
             args.ColNo = ColNo;
@@ -103,6 +103,10 @@ namespace WlanBarcodePrinter
                 row.Cells[0].Value = _checkState;
             }
 
+            if (OnHeaderCheckBoxClick != null)
+            {
+                OnHeaderCheckBoxClick(this, args);
+            }
         }
     }
 }

@@ -705,6 +705,7 @@ namespace WlanBarcodePrinter
                     x += c.Width;
                 }
             }
+            g.Dispose();
         }
 
 
@@ -788,6 +789,7 @@ namespace WlanBarcodePrinter
                 g.FillRectangle(SystemBrushes.Control,simple_max_x+1,3,dataGridView.Width,50);
 
             }
+            g.Dispose();
         }
 
         /// <summary>
@@ -853,7 +855,11 @@ namespace WlanBarcodePrinter
         private string getParentProcessName()
         {
             // 自分のプロセスIDを取得
-            int pid = Process.GetCurrentProcess().Id;
+            int pid;
+            using (Process currentProcess = Process.GetCurrentProcess())
+            {
+                pid = currentProcess.Id;
+            }
 
             // WMIで親プロセスIDを取得
             ManagementObjectSearcher mos = new ManagementObjectSearcher(@"root\CIMV2", string.Format(@"SELECT ParentProcessId FROM Win32_Process WHERE ProcessId = {0}", pid));
@@ -864,9 +870,13 @@ namespace WlanBarcodePrinter
 
             // 親プロセスのIDから親プロセスを取得する
             uint parentPid = (uint)mbo["ParentProcessId"];
-            Process ownerProcess = Process.GetProcessById((int)parentPid);
-
-            return ownerProcess.ProcessName;
+            enm.Dispose();
+            moc.Dispose();
+            mos.Dispose();
+            using (Process ownerProcess = Process.GetProcessById((int)parentPid))
+            {
+                return ownerProcess.ProcessName;
+            }
         }
 
         private void replaceFormat()
@@ -966,12 +976,11 @@ namespace WlanBarcodePrinter
                 // ファイルを読み込んで、フォーマットが　<3 または、４か調べる
                 while (!csvFile.EndOfData)
                 {
-                    colFileds = csvFile.ReadFields();
-
                     try
                     {
-                        // Rows with a non-numeric format or too few fields throw, and the
-                        // exception is caught, so those rows are skipped.
+                        // Lines that cannot be parsed, and rows with a non-numeric format or too
+                        // few fields throw, and the exception is caught, so those rows are skipped.
+                        colFileds = csvFile.ReadFields();
                         int iFormatVal = int.Parse(colFileds[iFormat]);
                         // One old-style value (below 4, or 21) anywhere in the file selects the
                         // old format list, and the scan stops there. If none is found, the new

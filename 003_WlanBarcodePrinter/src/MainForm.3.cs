@@ -961,9 +961,13 @@ namespace WlanBarcodePrinter
         private void OpenProject(string strFile)
         {
             KittingCommonClass c = new KittingCommonClass();
-            // The previous contents are cleared before formatting is set up, so nothing from the
-            // last file is left if the new load fails partway.
+            // The previous contents and file name are cleared before formatting is set up, so
+            // nothing from the last file is left, nor saved over, if the new load fails partway.
+            // A cell still being edited is left first, so the grid does not keep it over the
+            // cleared rows.
+            this.dataGridView.CancelEdit();
             dataWLANSet.Clear();
+            m_strEditingFileName = "";
 
             initFormat();
 
@@ -1004,18 +1008,21 @@ namespace WlanBarcodePrinter
                         // A bracket in the name would end the quoted table name early.
                         if (sTableName.IndexOf(']') < 0)
                         {
-                            OdbcConnection conn = new OdbcConnection(sConnectionString);
                             string sSQL = "SELECT * FROM [" + sTableName + "]";
-                            OdbcDataAdapter adapter = new OdbcDataAdapter(sSQL, conn);                               
-                            // Only the Data table is filled from CSV. Setting is left empty, and
-                            // any load error is ignored, which keeps the previous file name.
-                            adapter.Fill(this.dataWLANSet.Tables["Data"]);
+                            using (OdbcConnection conn = new OdbcConnection(sConnectionString))
+                            using (OdbcDataAdapter adapter = new OdbcDataAdapter(sSQL, conn))
+                            {
+                                // Only the Data table is filled from CSV. Setting is left empty,
+                                // and a load error is shown and leaves no file name.
+                                adapter.Fill(this.dataWLANSet.Tables["Data"]);
+                            }
 
                             m_strEditingFileName = strFile;
                         }
                     }
-                    catch(Exception )
+                    catch(Exception ex)
                     {	
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 else
@@ -1035,7 +1042,9 @@ namespace WlanBarcodePrinter
                             dataWLANSet.ReadXml(xmlReader);
                         }
 
-                        // If large line size, ask before continuing
+                        // If large line size, ask before continuing; a No leaves a blank document
+                        // with no file name, as New does.
+                        bool bOpened = true;
                         if (dataWLANSet.Tables["Data"].Rows.Count > 300)
                         {
                             if (System.Windows.Forms.MessageBox.Show((System.Windows.Forms.IWin32Window)this,
@@ -1045,6 +1054,7 @@ namespace WlanBarcodePrinter
                                 System.Windows.Forms.MessageBoxButtons.YesNo
                                 ) == System.Windows.Forms.DialogResult.No)
                             {
+                                bOpened = false;
                                 dataWLANSet.Tables["Setting"].Clear();
                                 dataWLANSet.Tables["Data"].Clear();
                                 DataRow dr = dataWLANSet.Tables["Setting"].NewRow();
@@ -1059,13 +1069,18 @@ namespace WlanBarcodePrinter
                         }
 
                         this.dataGridView.DataSource = dataWLANSet.Tables["Data"];
-                        m_strEditingFileName = strFile;
-                        c.AddRecentProject(this.m_strEditingFileName);
+                        if (bOpened)
+                        {
+                            m_strEditingFileName = strFile;
+                            c.AddRecentProject(this.m_strEditingFileName);
+                        }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // If reading fails, at least one row is made in each table so the editor
-                        // stays usable. Rows that were already read are kept.
+                        // If reading fails, the error is shown and at least one row is made in
+                        // each table so the editor stays usable. Rows that were already read are
+                        // kept, and the grid is attached to them again.
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         if (dataWLANSet.Tables["Setting"].Rows.Count == 0)
                         {
                             DataRow dr2 = dataWLANSet.Tables["Setting"].NewRow();
@@ -1078,6 +1093,7 @@ namespace WlanBarcodePrinter
 
                             dataWLANSet.Tables["Data"].Rows.Add(dr3);
                         }
+                        this.dataGridView.DataSource = dataWLANSet.Tables["Data"];
                     }
                 }
             }

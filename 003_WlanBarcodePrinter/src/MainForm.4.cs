@@ -229,27 +229,49 @@ namespace WlanBarcodePrinter
 
             DataTable table = this.dataWLANSet.Tables["Data"];
             // Clearing the whole data set also empties the other tables, so a failed import leaves
-            // the editor with no rows.
+            // the editor with no rows, and with no file name to save them over.
             this.dataWLANSet.Clear();
+            this.m_strEditingFileName = "";
+            this.SetTitleString();
 
             this.initFormat();
 
             // Code page 0x3a4 is passed to Encoding.GetEncoding; files saved in another encoding
-            // will be misread rather than rejected.
-            TextFieldParser parser = new TextFieldParser(fileName, Encoding.GetEncoding(0x3a4))
+            // will be misread rather than rejected. A file that cannot be opened, such as one
+            // locked by another program, is reported as an exception (-8).
+            TextFieldParser parser;
+            try
             {
-                TextFieldType = FieldType.Delimited,
-                Delimiters = new string[] { ",", },
-                HasFieldsEnclosedInQuotes = true,
-                TrimWhiteSpace = true,
-            };
+                parser = new TextFieldParser(fileName, Encoding.GetEncoding(0x3a4))
+                {
+                    TextFieldType = FieldType.Delimited,
+                    Delimiters = new string[] { ",", },
+                    HasFieldsEnclosedInQuotes = true,
+                    TrimWhiteSpace = true,
+                };
+            }
+            catch (Exception exception)
+            {
+                this.m_ErrorMessage = "Exception. message=" + exception.ToString();
+                Cursor.Current = current;
+                return -8;
+            }
             // The first record is the header; it is used only to count columns and never mapped to
-            // names.
-            string[] fields = parser.ReadFields();
+            // names. A header that cannot be parsed counts as no header.
+            string[] fields = null;
+            try
+            {
+                fields = parser.ReadFields();
+            }
+            catch (MalformedLineException)
+            {
+            }
 
             if (fields == null)
             {
                 this.m_ErrorMessage = "Illegal CSV format.";
+                parser.Close();
+                Cursor.Current = current;
                 return -9;
             }
 
@@ -258,6 +280,8 @@ namespace WlanBarcodePrinter
             if ((0x3e != fields.Length) && (0x52 != fields.Length))
             {
                 this.m_ErrorMessage = "Number of CSV column is not match.";
+                parser.Close();
+                Cursor.Current = current;
                 return -2;
             }
 
@@ -272,6 +296,9 @@ namespace WlanBarcodePrinter
             else
             {
                 this.m_ErrorMessage = "Illegal CSV format.";
+                parser.Close();
+                this.replaceFormat();
+                Cursor.Current = current;
                 return -9;
             }
 
@@ -283,10 +310,32 @@ namespace WlanBarcodePrinter
             bool isDialogable = true;
             while (!parser.EndOfData)
             {
-                fields = parser.ReadFields();
+                try
+                {
+                    fields = parser.ReadFields();
+                }
+                catch (MalformedLineException)
+                {
+                    // A line whose quotes do not close stops the import like a bad header.
+                    this.m_ErrorMessage = "Illegal CSV format.";
+                    parser.Close();
+                    this.replaceFormat();
+                    Cursor.Current = current;
+                    return -9;
+                }
                 
                 DataRow row = table.NewRow();
                 int length = fields.Length;
+                // A row with more fields than the table has columns is refused like a header of
+                // the wrong width.
+                if (length > table.Columns.Count)
+                {
+                    this.m_ErrorMessage = "Number of CSV column is not match.";
+                    parser.Close();
+                    this.replaceFormat();
+                    Cursor.Current = current;
+                    return -2;
+                }
                 // Connection must come before MDMServerIP and MDMServerPort in the column order,
                 // or the MMU/MDM conflict check sees false.
                 bool connectionMMU = false;
@@ -367,6 +416,7 @@ namespace WlanBarcodePrinter
                     {
                         // Every early return after replaceFormat2 must call replaceFormat and
                         // restore the cursor.
+                        parser.Close();
                         this.replaceFormat();
                         Cursor.Current = current;
                         return result;
@@ -379,6 +429,7 @@ namespace WlanBarcodePrinter
                     catch (Exception exception)
                     {
                         this.m_ErrorMessage = "Exception. message=" + exception.ToString() + " column=(" + colName + ") row=(" + nRow.ToString() + ") dat=(" + fields[i].Trim() + ")";
+                        parser.Close();
                         this.replaceFormat();
                         Cursor.Current = current;
                         return -8;
@@ -396,8 +447,8 @@ namespace WlanBarcodePrinter
                     {
                         if (MessageBox.Show(this, "It may take a significant amount of time to complete. Are you sure you want to continue ?", "Large Operation", MessageBoxButtons.YesNo) == DialogResult.No)
                         {
-                            // Cancelling leaves one empty Setting row and one empty Data row and
-                            // returns 0, so the caller treats it as success.
+                            // Cancelling leaves one empty Setting row and one empty Data row with
+                            // no file name, and returns 0, so the caller treats it as success.
                             this.dataWLANSet.Tables["Setting"].Clear();
                             this.dataWLANSet.Tables["Data"].Clear();
                             DataRow row2 = this.dataWLANSet.Tables["Setting"].NewRow();
@@ -405,6 +456,8 @@ namespace WlanBarcodePrinter
                             DataRow row3 = this.dataWLANSet.Tables["Data"].NewRow();
                             this.dataWLANSet.Tables["Data"].Rows.Add(row3);
                             parser.Close();
+                            this.replaceFormat();
+                            Cursor.Current = current;
                             return 0;
                         }
                         isDialogable = false;
@@ -537,7 +590,7 @@ namespace WlanBarcodePrinter
             }
 
             // When several cells are selected without whole rows, the new boolean value goes to
-            // the first boolean cell in the selection, and the handler returns without running the
+            // every boolean cell in the selection, and the handler returns without running the
             // column checks below.
             if ((senderGridView.Columns[e.ColumnIndex].ValueType == typeof(bool)) && (senderGridView.SelectedRows.Count == 0))
             {
@@ -549,13 +602,13 @@ namespace WlanBarcodePrinter
                         {
                             string columnName = senderGridView.Columns[cell.ColumnIndex].Name;
                             this.dataWLANSet.Tables["Data"].Rows[cell.RowIndex][columnName] = senderGridView[e.ColumnIndex, e.RowIndex].Value;
-                            return;
                         }
                         catch
                         {
                         }
                     }
                 }
+                return;
             }
 
             try

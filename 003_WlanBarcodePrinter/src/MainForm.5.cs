@@ -295,8 +295,9 @@ namespace WlanBarcodePrinter
 			string strColumnName = arrayCell[0].OwningColumn.Name;
 			strValues[0] = strNew;
 			int[] nRowsIndex = new int[strValues.Length];
-			// Index 0 is the source cell and is never written back, so nRowsIndex[0] stays 0 and
-			// is unused.
+			// Index 0 is the source cell and is never written back; its row is kept for the cursor
+			// when it is the only cell.
+			nRowsIndex[0] = arrayCell[0].RowIndex;
 			for (int i = 1; i < strValues.Length; i++)
 			{
 				strNew = kitc.GetNextIPAddress(strNew);
@@ -324,8 +325,8 @@ namespace WlanBarcodePrinter
 			
 			//　入力チェック
 			validate_allRows();
-			// Moves the cursor to the last filled cell. With a single selected cell this is row 0,
-			// because nRowsIndex[0] is never set.
+			// Moves the cursor to the last filled cell. With a single selected cell this is that
+			// cell.
 			dataGridView.CurrentCell = dataGridView[strColumnName, nRowsIndex[nRowsIndex.Length - 1]];
 			m_bDirty = true;
 			SetTitleString();
@@ -365,6 +366,7 @@ namespace WlanBarcodePrinter
 			string[] strValues = new string[arrayCell.Length];
 			strValues[0] = strNew;
 			int[] nRowsIndex = new int[strValues.Length];
+			nRowsIndex[0] = arrayCell[0].RowIndex;
 			for (int i = 1; i < strValues.Length; i++)
 			{
 				strValues[i] = arrayCell[i].Value.ToString();
@@ -475,6 +477,7 @@ namespace WlanBarcodePrinter
 
                 previewDlg.ShowDialog();
                 printDocument.PrintController = printControllerOld;
+                previewDlg.Dispose();
             }
             catch (System.Exception err)
             {

@@ -155,6 +155,11 @@ namespace WlanBarcodePrinter
 							DataGridViewColumn CellColumn = dataGridView.Columns[i];
 
 							int no = oldColumns.IndexOf(i) + 1;
+							// A line shorter than the first leaves the rest of its row at the defaults.
+							if (no >= fields2.Length)
+							{
+								continue;
+							}
 							if (CellColumn.ValueType ==typeof(string))
 							{
 								dRow[CellColumn.Name] = fields2[no];
@@ -379,6 +384,7 @@ namespace WlanBarcodePrinter
 			tb.KeyPress -= new KeyPressEventHandler(tb_KeyPressSUCOMMA);
 			tb.KeyPress -= new KeyPressEventHandler(tb_KeyPressALL);
             tb.KeyPress -= new KeyPressEventHandler(tb_KeyPressEISUKIALL);
+            tb.KeyUp -= new KeyEventHandler(tb_KeyUp);
         }
 
 

@@ -490,8 +490,8 @@ namespace WlanBarcodePrinter
 
         /// <summary>
         /// Sets the key length limit from the row's security code in "Sequrity" + suffix, where
-        /// suffix 0 means no suffix. If the code is null or not listed, m_nMaxInputLength is not
-        /// changed here, so it keeps whatever value it had before the call.
+        /// suffix 0 means no suffix. If the code is null or not listed, m_nMaxInputLength is set
+        /// to 0 (no limit), so no earlier field's limit is kept.
         /// </summary>
         private void toolInfoLabelSyncronizedKey(DataGridView dgv, int no)
         {
@@ -502,6 +502,7 @@ namespace WlanBarcodePrinter
             }
             if (dgv.Rows[dgv.CurrentCell.RowIndex].Cells["Sequrity" + text].Value == null)
             {
+                this.m_nMaxInputLength = 0;
                 this.toolMaxMojiLabel.Text = "--";
                 return;
             }
@@ -533,6 +534,7 @@ namespace WlanBarcodePrinter
                 this.m_nMaxInputLength = 64;
                 return;
             }
+            this.m_nMaxInputLength = 0;
             this.toolMaxMojiLabel.Text = "--";
         }
 

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
 
@@ -36,9 +36,13 @@ namespace System.Management
             }
             return new ManagementObjectCollection(found);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection
+    public class ManagementObjectCollection : IDisposable
     {
         private readonly List<ManagementBaseObject> objects;
 
@@ -52,7 +56,11 @@ namespace System.Management
             return new ManagementObjectEnumerator(objects);
         }
 
-        public class ManagementObjectEnumerator
+        public void Dispose()
+        {
+        }
+
+        public class ManagementObjectEnumerator : IDisposable
         {
             private readonly List<ManagementBaseObject> objects;
             private int index = -1;
@@ -70,6 +78,10 @@ namespace System.Management
             public ManagementBaseObject Current
             {
                 get { return objects[index]; }
+            }
+
+            public void Dispose()
+            {
             }
         }
     }

@@ -160,6 +160,16 @@ namespace KittingTools.Tests.Wlan
                 WithWindow(w.Form, () => w.Click("OpenStripMenuItem_Click"), dlg => ChooseFile(dlg, xml));
                 Assert.Equal("B1", w.Data.Rows[0]["Number"]);
                 Assert.Equal(xml, w.FileName);
+
+                // Opening while a cell is being edited drops the edit and opens the file.
+                w.Grid.CurrentCell = w.Grid.Rows[0].Cells["IP"];
+                w.Grid.BeginEdit(true);
+                ((TextBox)w.Grid.EditingControl).Text = "192.168.1.1";
+                w.Set("m_strEditingFileName", "");
+                WithWindow(w.Form, () => w.Click("OpenStripMenuItem_Click"), dlg => ChooseFile(dlg, xml));
+                Assert.Equal(xml, w.FileName);
+                Assert.Equal("B1", w.Data.Rows[0]["Number"]);
+                Assert.Equal("", w.Data.Rows[0]["IP"]);
             }
         }
 
@@ -185,6 +195,41 @@ namespace KittingTools.Tests.Wlan
                 {
                     Assert.True(w.Form.IsDisposed || !w.Form.Visible);
                 }
+            }
+        }
+
+        // 2 and 3. A failed or cancelled open or import leaves no file name, so Save cannot write the
+        // blank or partial data over the last file; a file that cannot be read is reported.
+        [Theory]
+        [InlineData("malformed xml")]
+        [InlineData("xml over 300 rows, No")]
+        [InlineData("csv the driver cannot read")]
+        [InlineData("import over 300 rows, No")]
+        public void AFailedOrCancelledOpenLeavesNoFileToSaveOver(string how)
+        {
+            using (var w = new WlanForm())
+            {
+                var ds = (DataSet)w.Get("dataWLANSet");
+                string good = Path.Combine(w.Dir, "good.xml"), file;
+                ds.WriteXml(good);
+                w.Call("OpenProject", good);
+                Assert.Equal(good, w.FileName);
+                Action<Form> answer = box => { Assert.Equal("Error", box.Text); Press(box, "OK"); };
+                if (how == "malformed xml") File.WriteAllText(file = Path.Combine(w.Dir, "bad.xml"), "<WLANSet><Data><Number>B1</Number>");
+                else if (how == "csv the driver cannot read") File.WriteAllText(file = Path.Combine(w.Dir, "bad.csv"), "Print,RSSI\r\nTrue,abc\r\n");
+                else if (how == "import over 300 rows, No") file = w.WriteCsv("big.csv", w.Header, Enumerable.Range(0, 301).Select(i => w.CsvRow()).ToArray());
+                else
+                {
+                    for (int i = 0; i < 300; i++) w.Data.Rows.Add(w.Data.NewRow());
+                    ds.WriteXml(file = Path.Combine(w.Dir, "big.xml"));
+                }
+                if (how.Contains("300")) answer = box => { Assert.Equal("Large Operation", box.Text); Press(box, "No"); };
+                Cursor.Current = Cursors.Default;
+                WithWindow(w.Form, () => w.Call(how.StartsWith("import") ? "ImportCSV" : "OpenProject", file), answer);
+                Assert.Equal("", w.FileName);
+                Assert.Same(w.Data, w.Grid.DataSource);
+                Assert.Same(Cursors.Default, Cursor.Current);
+                Assert.Equal("NewFormat.Status", ((DataGridViewComboBoxColumn)w.Grid.Columns["Format"]).DisplayMember);
             }
         }
 
@@ -418,6 +463,18 @@ namespace KittingTools.Tests.Wlan
                 Assert.Equal("", w.Grid.Rows[3].Cells["Number"].Value);
                 Assert.Equal(new[] { "B", "A", "B", "" }, Numbers(w));
                 Assert.Equal("C", Clipboard.GetText());
+
+                // A pasted line shorter than the first gives a row with the defaults for the rest.
+                w.Grid.ClearSelection();
+                w.Grid.Rows[0].Selected = true;
+                w.Click("MainCopyStripMenuItem_Click");
+                string line = Clipboard.GetText().TrimEnd('\r', '\n');
+                Clipboard.SetText(line + "\r\n" + string.Join("\t", line.Split('\t').Take(3)) + "\tD\r\n");
+                w.Grid.ClearSelection();
+                w.Grid.Rows[3].Selected = true;
+                w.Click("MainPasteStripMenuItem_Click");
+                Assert.Equal(new[] { "B", "A", "B", "B", "D", "" }, Numbers(w));
+                Assert.Equal("", w.Data.Rows[4]["IP"]);
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace KittingTools.Tests.Wlan
@@ -18,6 +20,10 @@ namespace KittingTools.Tests.Wlan
         [InlineData("Sequrity=21,KEY=k", -7, "Can not set KEY. column=(KEY) row=(1) dat=(k)")]
         [InlineData("Connection=1,MDMServerIP=10.0.0.1", -7, "Can not set the MMU and MDM at same time. column=(MDMServerIP) row=(1) dat=(10.0.0.1)")]
         [InlineData("Number=ok", 0, "")]
+        [InlineData("extra field", -2, "Number of CSV column is not match.")]
+        [InlineData("Number=\"A 1\"x", -9, "Illegal CSV format.")]
+        [InlineData("missing", -8, "Exception.")]
+        [InlineData("header \"Print\"x", -9, "Illegal CSV format.")]
         public void ImportCsvErrorCodes(string content, int code, string message)
         {
             using (var w = new WlanForm())
@@ -25,10 +31,19 @@ namespace KittingTools.Tests.Wlan
                 string csv;
                 if (content == "columns") csv = w.WriteCsv("c.csv", w.Header.Take(10).ToArray(), w.CsvRow().Take(10).ToArray());
                 else if (content == "empty") { csv = w.WriteCsv("c.csv", new string[0]); System.IO.File.WriteAllText(csv, ""); }
+                else if (content == "extra field") csv = w.WriteCsv("c.csv", w.Header, w.CsvRow(), w.CsvRow().Concat(new[] { "x" }).ToArray());
+                else if (content == "missing") csv = Path.Combine(w.Dir, "missing.csv");
+                else if (content.StartsWith("header")) csv = w.WriteCsv("c.csv", new[] { "\"Print\"x" }.Concat(w.Header.Skip(1)).ToArray(), w.CsvRow());
                 else csv = w.WriteCsv("c.csv", w.Header, w.CsvRow(content.Split(',').Select(kv => (kv.Split('=')[0], kv.Split('=')[1])).ToArray()));
                 w.Set("m_ErrorMessage", "");
+                w.Set("m_strEditingFileName", Path.Combine(w.Dir, "old.xml"));
+                Cursor.Current = Cursors.Default;
                 Assert.Equal(code, w.Call("ImportCSV", csv));
                 Assert.StartsWith(message, (string)w.Get("m_ErrorMessage"));
+                // A failed import leaves no file name to save the rest over, the cursor as it was and the file closed.
+                Assert.Equal(code == 0 ? csv : "", w.FileName);
+                Assert.Same(Cursors.Default, Cursor.Current);
+                if (File.Exists(csv)) using (new FileStream(csv, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
             }
         }
 

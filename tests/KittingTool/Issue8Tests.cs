@@ -179,7 +179,7 @@ namespace KittingTools.Tests.KittingTool
         }
 
         /// <summary>The Code 128 texts zbarimg reads from the image (drawn three times larger, pixel for pixel).</summary>
-        static string[] ReadBarcodes(Image page, string dir)
+        internal static string[] ReadBarcodes(Image page, string dir)
         {
             string png = Path.Combine(dir, "page.png");
             using (var big = new Bitmap(page.Width * 3, page.Height * 3))

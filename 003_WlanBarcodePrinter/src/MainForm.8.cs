@@ -298,11 +298,12 @@ namespace WlanBarcodePrinter
             foreach (string channel in channels)
             {
                 string trimmedChannel = channel.Trim();
-                // Every entry, after trimming, must parse as an integer, because Convert.ToInt32
-                // throws on other text.
-                if (Convert.ToInt32(trimmedChannel.ToString()) > 0 && Convert.ToInt32(trimmedChannel.ToString()) < 15)
+                // Entries that are not numbers, such as the empty list of a new row, are skipped
+                // as in V3 and V4.
+                int channelNo;
+                if (int.TryParse(trimmedChannel, out channelNo) && channelNo > 0 && channelNo < 15)
                 {
-                    channelMask |= (int)Math.Pow(2.0, (double)(Convert.ToInt32(trimmedChannel.ToString()) - 1));
+                    channelMask |= (int)Math.Pow(2.0, (double)(channelNo - 1));
                 }
             }
             barcodeLines[5].AppendFormat("{0:X4}", channelMask);
